@@ -1,0 +1,15 @@
+namespace AlroVo
+{
+    /// <summary>
+    /// 生产计划里
+    /// </summary>
+    public enum xzProduceBoard
+    {
+        /// <summary>
+        /// Production plan board kinds; the stored value is the number.
+        /// </summary>
+        Plan = 0,
+        Dictate = 1,
+        Standard = 2
+    }
+}
