@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using XzzLibrary.Source;
-using htdatasourcelibrary;
-using HTLibraryClientControl;
 using System.ComponentModel;
 
 namespace AlroVo

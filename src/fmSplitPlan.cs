@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 
 using XzzLibrary.Source;
-using htdatasourcelibrary;
-using HTLibraryClientControl;
 
 namespace AlroVo
 {

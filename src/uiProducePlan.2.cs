@@ -17,7 +17,6 @@ using System.Drawing.Imaging;
 
 using System.Windows.Forms;
 
-using hy001Parent;
 
 using XzzLibrary.Source;
 

@@ -80,6 +80,11 @@ namespace AlroVo
         #endregion
 
         #region 选择返回时的操作
+        private void prvSplitPlan(object sender, EventArgs e)
+        {
+            SaveButton_Click(sender, e, frmBase, MasterSource.Current as DataRowView, BillNo, UseState);
+        }
+
         /// <summary>
         /// Runs only when the split dialog was confirmed; on success it updates the master row's
         /// UseState and closes the dialog with OK.

@@ -5,7 +5,6 @@ using System.Collections;
 
 using XzzLibrary.Source;
 using hy001Common;
-using AlroVo.Source;
 
 namespace AlroVo
 {
@@ -104,6 +103,11 @@ namespace AlroVo
         public string PopedomEx_Shop = "";
         public string PopedomEx_ProduceBase = "";
         public bool bComplete = true;
+
+        // The split context that tbxSplitPlan_Click hands to prvSplitPlan.
+        private string BillNo, EmployeeCode, EmployeeName, SplitRemark, SplitDate;
+        private int UseState;
+        private fmSplitPlan frmBase;
 
         private System.ComponentModel.IContainer components = null;
 

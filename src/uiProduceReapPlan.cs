@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using XzzLibrary.Source;
-using XzzLibrary.Source.Dialog;
 
 namespace AlroVo
 {

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using XzzLibrary.Source;
+
+namespace AlroVo
+{
+    public partial class fmLog : Form
+    {
+        /// <summary>
+        /// Shows a registration log in gdDetail; the caller fills the grid and handles btnCancel.
+        /// </summary>
+        public fmLog()
+        {
+            InitializeComponent();
+        }
+    }
+}

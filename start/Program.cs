@@ -1,0 +1,68 @@
+// The host program's part (a stand-in for the maker's host, which loads these boards): it loads the
+// server's data, logs in its user, creates the board of the module named on the command line, hands it
+// SystemParam, ServerSked and ModuleName, calls initial() and shows it in a window.
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using XzzLibrary.Server;
+using XzzLibrary.Source;
+
+namespace AlroVo.Start
+{
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            Database db = Host.LoadDatabase();
+            if (args.Length == 0)
+            {
+                Console.WriteLine("AlroVo.Start.exe <module>; modules:");
+                foreach (string module in db.Modules()) Console.WriteLine("  " + module);
+                return 0;
+            }
+            Application.EnableVisualStyles();
+            Application.Run(Host.Open(db, args[0]));
+            return 0;
+        }
+    }
+
+    public static class Host
+    {
+        public static Database LoadDatabase()
+        {
+            return Database.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database.xml"));
+        }
+
+        /// <summary>A window with the module's board, started as the host starts it; the board is the window's Tag.</summary>
+        public static Form Open(Database db, string module)
+        {
+            DataRow definition = db.Module(module);
+            Type boardType = typeof(uiProducePlan).Assembly.GetType("AlroVo." + definition["BoardClass"], true);
+            var board = (xzUIBoardBase)Activator.CreateInstance(boardType);
+            var server = new ServerSked(db, module);
+            xzLoginInfo login = db.Login(db.Setting("LoginUser"));
+            board.SystemParam = new xzSystemParam(db, login, server) { OpenModule = m => Show(db, m) };
+            board.ServerSked = server;
+            board.ModuleName = module;
+
+            var form = new Form { Text = (string)definition["Caption"], Width = 1200, Height = 700, Tag = board };
+            var status = new StatusStrip();
+            status.Items.Add(board.StatusLabel);
+            board.Dock = DockStyle.Fill;
+            form.Controls.Add(board);
+            form.Controls.Add(status);
+            board.initial();
+            return form;
+        }
+
+        private static xzUIBoardBase Show(Database db, string module)
+        {
+            Form form = Open(db, module);
+            form.Show();
+            return (xzUIBoardBase)form.Tag;
+        }
+    }
+}
