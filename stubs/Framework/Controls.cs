@@ -21,10 +21,10 @@ namespace XzzLibrary.Source
         public event xzEditorReadOnlyEventHandler ChangeReadOnly;
 
         /// <summary>Editing starts (false) or ends (true): every bound box follows, then ChangeReadOnly is raised.</summary>
-        public void SetReadOnly(bool readOnly)
+        public void SetReadOnly(bool readOnly, bool inserting)
         {
             ReadOnly = readOnly;
-            foreach (xzBoundBox box in Boxes(this)) box.ApplyEditState(readOnly);
+            foreach (xzBoundBox box in Boxes(this)) box.ApplyEditState(readOnly, inserting);
             ChangeReadOnly?.Invoke(this, new xzEditorReadOnlyEventArgs(readOnly));
         }
 
@@ -84,7 +84,7 @@ namespace XzzLibrary.Source
         public virtual bool ReadOnly
         {
             get { return readOnly; }
-            set { readOnly = value; box.ReadOnly = value; }
+            set { readOnly = value; box.ReadOnly = value; OnEditStateChanged(); }
         }
 
         /// <summary>The text of the box; setting it writes the bound field.</summary>
@@ -130,10 +130,10 @@ namespace XzzLibrary.Source
             if (!Equals(row[DataFieldName], value)) row[DataFieldName] = value;
         }
 
-        /// <summary>The editor's edit state: boxes set read-only by the designer or the board stay so.</summary>
-        internal void ApplyEditState(bool editorReadOnly)
+        /// <summary>The editor's edit state, but computed boxes (xzYes) stay read-only, and EditReadOnly ones but on a new row.</summary>
+        internal void ApplyEditState(bool editorReadOnly, bool inserting)
         {
-            box.ReadOnly = editorReadOnly || readOnly || ReadOnlyEx || AutoReadOnly == xzAutoReadOnly.Always;
+            ReadOnly = editorReadOnly || AutoReadOnly == xzAutoReadOnly.xzYes || (AutoReadOnly == xzAutoReadOnly.EditReadOnly && !inserting);
             OnEditStateChanged();
         }
 
@@ -226,7 +226,8 @@ namespace XzzLibrary.Source
         public xzGridFoot GridFoot { get; set; }
         public bool MultiHeaders { get; set; }
         public bool ReadOnlyEx { get; set; }
-        public bool isChangeExecReadOnly { get; set; }
+        /// <summary>The grid opens for editing with the editor (the default).</summary>
+        public bool isChangeExecReadOnly { get; set; } = true;
         public event xzCellButtonEventHandler CellButtonEvent;
 
         /// <summary>Raises CellButtonEvent for a cell of a lookup column (pick or clear), on the current row.</summary>

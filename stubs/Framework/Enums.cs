@@ -41,7 +41,8 @@ namespace XzzLibrary.Source
     public enum xzBorderStyle { Fixed3D, FixedSingle, FixedSmall, Single, VistaGlass, Window, xzThinDot }
     public enum xzEditStyle { Expression, Line, NoBorder, NoBorderless, None, Normal, String, Underline, xzNoBorder, xzStandard }
     public enum BottonStyles { Black, DropdownList, Ellipsis, NoBotton, None, Normal, OptionDialog, White, bsDialog, bsEllipsis }
-    public enum xzAutoReadOnly { Always, Auto, EditReadOnly, Insert, RowModel, StatusOrPostBill, xzYes }
+    /// <summary>Auto follows the editor; xzYes (1) is always read-only; EditReadOnly is read-only but on a new row.</summary>
+    public enum xzAutoReadOnly { Auto, xzYes, EditReadOnly, RowModel, StatusOrPostBill, Always = xzYes, Insert = EditReadOnly }
     public enum xzCalendarStyles { DateTime, DateWithoutTime, Display, Now, sdyMDHms }
     public enum xzTextEditTextMode { Numeric, trEnumEditText }
     public enum xzDateStyle { DateTime_2, Month, NoDate, sdsReadOnly }

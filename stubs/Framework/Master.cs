@@ -73,7 +73,7 @@ namespace XzzLibrary.Source
             SourceRefurbish?.Invoke(this, refurbish);
             if (key != null && refurbish.isExec) Locate(key);
             SourceModify = xzSourceModify.Locate;
-            Editor?.SetReadOnly(true);
+            SetEditState(true);
         }
 
         /// <summary>Makes the bill with this key current.</summary>
@@ -109,7 +109,7 @@ namespace XzzLibrary.Source
                     CancelEdit();
                     Data?.RejectChanges();
                     SourceModify = xzSourceModify.Locate;
-                    Editor?.SetReadOnly(true);
+                    SetEditState(true);
                     ResetBindings(false);
                     RaiseExercise(exercise, xzEventOrder.After);
                     return true;
@@ -126,7 +126,15 @@ namespace XzzLibrary.Source
         private void BeginEditing(xzSourceModify modify)
         {
             SourceModify = modify;
-            Editor?.SetReadOnly(false);
+            SetEditState(false);
+        }
+
+        /// <summary>The editor's boxes and the detail grids that follow it (isChangeExecReadOnly) open or close for editing.</summary>
+        private void SetEditState(bool readOnly)
+        {
+            foreach (xzBindingSourceDetail d in DetailArg)
+                if (d.DisapleProperty.Grid is xzGrid && ((xzGrid)d.DisapleProperty.Grid).isChangeExecReadOnly) d.DisapleProperty.Grid.ReadOnly = readOnly;
+            Editor?.SetReadOnly(readOnly, SourceModify == xzSourceModify.Insert);
         }
 
         internal override bool DoInsert()
@@ -191,7 +199,7 @@ namespace XzzLibrary.Source
             Server.SaveBill(this, ((DataRowView)Current)[KeyColumn]);
             Data.AcceptChanges();
             SourceModify = xzSourceModify.Locate;
-            Editor?.SetReadOnly(true);
+            SetEditState(true);
             RaiseExercise(xzSourceExercise.Save, xzEventOrder.After);
             return true;
         }

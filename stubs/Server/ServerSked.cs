@@ -16,28 +16,36 @@ namespace XzzLibrary.Server
         /// <summary>Verification handlers by board class: (server, tables, state).</summary>
         public static readonly Dictionary<string, Action<ServerSked, Hashtable, bool>> Verifications = new Dictionary<string, Action<ServerSked, Hashtable, bool>>();
 
+        static ServerSked()
+        {
+            Requests["uiProducePlan"] = ProducePlanServer.Request;
+        }
+
         public ServerSked(Database database, string module)
         {
             Database = database;
             Module = module;
-            Board = module == null ? null : (string)database.Module(module)["BoardClass"];
+            DataRow definition = database.Module(module);
+            Board = (string)definition["BoardClass"];
+            MasterTable = definition["MasterTable"] as string;
         }
 
         public Database Database { get; private set; }
         public string Module { get; private set; }
         public string Board { get; private set; }
+        public string MasterTable { get; private set; }
 
         public Hashtable getUserHashtable(Hashtable param, int mode, object remotingParam)
         {
             Func<ServerSked, Hashtable, int, Hashtable> handler;
-            if (Board == null || !Requests.TryGetValue(Board, out handler)) throw new InvalidOperationException("服务器不处理请求 " + mode);
+            if (!Requests.TryGetValue(Board, out handler)) throw new InvalidOperationException("服务器不处理请求 " + mode);
             return handler(this, param, mode);
         }
 
         public void VerificationDeal(Hashtable tables, bool verificationState, object remotingParam)
         {
             Action<ServerSked, Hashtable, bool> handler;
-            if (Board == null || !Verifications.TryGetValue(Board, out handler)) throw new InvalidOperationException("服务器不处理勾稽");
+            if (!Verifications.TryGetValue(Board, out handler)) throw new InvalidOperationException("服务器不处理勾稽");
             handler(this, tables, verificationState);
         }
 

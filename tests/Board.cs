@@ -1,0 +1,107 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AlroVo.Start;
+using XzzLibrary.Server;
+using XzzLibrary.Source;
+
+namespace AlroVo.Tests
+{
+    /// <summary>A module opened through the host as the start opens it, driven as a user would; modal windows answered here.</summary>
+    internal sealed class Board : IDisposable
+    {
+        public readonly Database Db;
+        public readonly Form Form;
+        public readonly xzUIBoardBase Ui;
+        public readonly List<string> Messages = new List<string>();
+        /// <summary>Questions asked, each answered with Answer.</summary>
+        public readonly List<string> Questions = new List<string>();
+        public bool Answer = true;
+        private string[] picks = new string[0];
+
+        public Board(string module, Database db = null)
+        {
+            Db = db ?? Host.LoadDatabase();
+            xzModal.MessageShown = Messages.Add;
+            xzModal.QuestionAnswer = q => { Questions.Add(q); return Answer; };
+            xzModal.PickAnswer = (dialog, view) => view.Cast<DataRowView>().Where(r => picks.Any(p => r.Row.ItemArray.Contains(p))).ToList();
+            Form = Host.Open(Db, module);
+            Form.Show();
+            Application.DoEvents();
+            Ui = (xzUIBoardBase)Form.Tag;
+        }
+
+        public T Get<T>(string field)
+        {
+            for (Type t = Ui.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(Ui);
+            }
+            throw new ArgumentException(field);
+        }
+
+        public DataRowView Master { get { return (DataRowView)Ui.MasterSource.Current; } }
+
+        /// <summary>Clicks a toolbar button of the bill board by its text.</summary>
+        public void Toolbar(string text)
+        {
+            Get<xzBoardBill>("MainBoard").Tools.Items[text].PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>The rows that pick dialogs will return: those holding any of these values.</summary>
+        public void WillPick(params string[] values) { picks = values; }
+
+        /// <summary>Presses a text box's button and picks the list rows holding the values.</summary>
+        public void Pick(string textBox, params string[] values)
+        {
+            WillPick(values);
+            Get<xzTextBox>(textBox).PerformBottonClick();
+        }
+
+        public void Type(string textBox, string text)
+        {
+            Get<xzBoundBox>(textBox).EditText = text;
+        }
+
+        /// <summary>Presses a grid cell's lookup button, picking the list rows holding the values.</summary>
+        public void CellButton(string grid, int row, string column, params string[] values)
+        {
+            WillPick(values);
+            var g = Get<xzGrid>(grid);
+            g.PerformCellButton(row, g.Columns[column].Index, xzTextBoxSelectStyle.Option);
+        }
+
+        /// <summary>Types a value into a grid cell and leaves it.</summary>
+        public void EditCell(string grid, int row, string column, string text)
+        {
+            var g = Get<xzGrid>(grid);
+            g.CurrentCell = g[column, row];
+            Assert(g.BeginEdit(true), "cell not editable: " + column);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
+        public List<DataRowView> Rows(string source)
+        {
+            return Get<BindingSource>(source).Cast<DataRowView>().ToList();
+        }
+
+        private static void Assert(bool condition, string message) { if (!condition) throw new InvalidOperationException(message); }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+            xzModal.MessageShown = null;
+            xzModal.QuestionAnswer = null;
+            xzModal.PickAnswer = null;
+        }
+    }
+}
