@@ -1445,7 +1445,7 @@ namespace AlroVo
             this.tlbInclude.Name = "tlbInclude";
             this.tlbInclude.Size = new Size(23, 22);
             this.tlbInclude.Text = "包含内部调拨";
-            this.tlbInclude.Visible = false;
+            this.tlbInclude.Visible = true;
             this.tlbInclude.Click += new EventHandler(this.tlbInclude_Click);
             // 
             // tbxSplitPlan
@@ -1456,7 +1456,7 @@ namespace AlroVo
             this.tbxSplitPlan.Name = "tbxSplitPlan";
             this.tbxSplitPlan.Size = new Size(23, 22);
             this.tbxSplitPlan.Text = "拆分指令单";
-            this.tbxSplitPlan.Visible = false;
+            this.tbxSplitPlan.Visible = true;
             this.tbxSplitPlan.Click += new EventHandler(this.tbxSplitPlan_Click);
             // 
             // btnPlantView

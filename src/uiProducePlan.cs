@@ -116,6 +116,22 @@ namespace AlroVo
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The board's mode (plan, planting order or production standard), handed in by the host.
+        /// </summary>
+        public xzProduceBoard ProduceBoard
+        {
+            get { return FProduceBoard; }
+            set { FProduceBoard = value; }
+        }
+
+        public override void initial()
+        {
+            base.initial();
+            // Picking a category in the product lookup's tree narrows the product list.
+            tbxProduct.OptionDialog.AfterSelect += new xzTreeViewEventHandler(TreeViewNode_SelectedChanged);
+        }
+
 
         protected override void SetStatusInfo(ToolStripStatusLabel StatusInfoLabel)
         {

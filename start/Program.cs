@@ -45,6 +45,8 @@ namespace AlroVo.Start
             var server = new ServerSked(db, module);
             xzLoginInfo login = db.Login(db.Setting("LoginUser"));
             board.SystemParam = new xzSystemParam(db, login, server) { OpenModule = m => Show(db, m) };
+            if (definition["BoardMode"] is string)
+                boardType.GetProperty("ProduceBoard").SetValue(board, Enum.Parse(boardType.GetProperty("ProduceBoard").PropertyType, (string)definition["BoardMode"]));
             board.ServerSked = server;
             board.ModuleName = module;
 

@@ -22,13 +22,17 @@ namespace AlroVo.Tests
         public readonly List<string> Questions = new List<string>();
         public bool Answer = true;
         private string[] picks = new string[0];
+        /// <summary>The list the last picker offered, and the user a second login answers with.</summary>
+        public DataView Offered;
+        public string Login;
 
         public Board(string module, Database db = null)
         {
             Db = db ?? Host.LoadDatabase();
             xzModal.MessageShown = Messages.Add;
             xzModal.QuestionAnswer = q => { Questions.Add(q); return Answer; };
-            xzModal.PickAnswer = (dialog, view) => view.Cast<DataRowView>().Where(r => picks.Any(p => r.Row.ItemArray.Contains(p))).ToList();
+            xzModal.PickAnswer = (dialog, view) => { Offered = view; return view.Cast<DataRowView>().Where(r => picks.Any(p => r.Row.ItemArray.Contains(p))).ToList(); };
+            xzModal.LoginAnswer = prompt => Login;
             Form = Host.Open(Db, module);
             Form.Show();
             Application.DoEvents();
@@ -54,6 +58,12 @@ namespace AlroVo.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Sets or clears a sign bit of the current bill through the toolbar's 标记 menu.</summary>
+        public void Sign(int bit)
+        {
+            ((ToolStripDropDownButton)Get<xzBoardBill>("MainBoard").Tools.Items["标记"]).DropDownItems["标记" + bit].PerformClick();
+        }
+
         /// <summary>The rows that pick dialogs will return: those holding any of these values.</summary>
         public void WillPick(params string[] values) { picks = values; }
 
@@ -62,6 +72,21 @@ namespace AlroVo.Tests
         {
             WillPick(values);
             Get<xzTextBox>(textBox).PerformBottonClick();
+        }
+
+        /// <summary>Clicks a button of the board's own strips by its field name.</summary>
+        public void Click(string button)
+        {
+            Get<ToolStripItem>(button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks an item of a grid's row menu.</summary>
+        public void RowMenu(string grid, int row, string item)
+        {
+            var g = Get<xzGrid>(grid);
+            g.CurrentCell = g[0, row];
+            g.ContextMenuStrip.Items[item].PerformClick();
         }
 
         public void Type(string textBox, string text)
@@ -102,6 +127,7 @@ namespace AlroVo.Tests
             xzModal.MessageShown = null;
             xzModal.QuestionAnswer = null;
             xzModal.PickAnswer = null;
+            xzModal.LoginAnswer = null;
         }
     }
 }

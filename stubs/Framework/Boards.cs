@@ -3,6 +3,7 @@
 // (xzModuleSetup) and loads its data.
 using System;
 using System.Collections;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -80,6 +81,13 @@ namespace XzzLibrary.Source
                 xzUIBoardBase.Button("确认", () => master?.ChangeState(0, true)),
                 xzUIBoardBase.Button("取消确认", () => master?.ChangeState(0, false)),
                 xzUIBoardBase.Button("打印预览", () => master?.Print(xzPrintMode.View)));
+            var signs = new ToolStripDropDownButton("标记") { Name = "标记" };
+            for (int bit = 1; bit <= 8; bit++)
+            {
+                int b = bit;
+                signs.DropDownItems.Add(new ToolStripMenuItem("标记" + b, null, delegate { ToggleSign(b); }) { Name = "标记" + b });
+            }
+            tools.Items.Add(signs);
             Controls.Add(gdBrowse);
             Controls.Add(GroupTree);
             Controls.Add(tools);
@@ -129,6 +137,15 @@ namespace XzzLibrary.Source
             bool done = master.Exercise(exercise);
             if (done && showPanel) ShowEnrol(true);
             return done;
+        }
+
+        /// <summary>Sets or clears a sign bit of the current bill's UseState.</summary>
+        public bool ToggleSign(int bit)
+        {
+            DataRowView row = master?.Current as DataRowView;
+            if (row == null) return false;
+            int state = row[master.StateProperty.UseState] is int ? (int)row[master.StateProperty.UseState] : 0;
+            return master.ChangeState(bit, !hy001Common.BitTermMath.GetBitTrue(state, bit));
         }
 
         public void ShowEnrol(bool show)

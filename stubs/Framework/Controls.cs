@@ -142,7 +142,8 @@ namespace XzzLibrary.Source
 
     public class xzTextBox : xzBoundBox
     {
-        private readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "…", Visible = false };
+        private readonly Button button = new Button { Dock = DockStyle.Right, Width = 22, Text = "…" };
+        private bool bottonVisible = true;
 
         public xzTextBox()
         {
@@ -153,7 +154,7 @@ namespace XzzLibrary.Source
         public bool AutoPopup { get; set; }
         public Image BottonImage { get; set; }
         public BottonStyles BottonStyle { get; set; }
-        public bool BottonVisible { get { return button.Visible; } set { button.Visible = value; } }
+        public bool BottonVisible { get { return bottonVisible; } set { bottonVisible = button.Visible = value; } }
         public int DecimalDigits { get; set; }
         public xzTextEditTextMode EditTextMode { get; set; }
         public bool Multiline { get { return box.Multiline; } set { box.Multiline = value; } }
@@ -229,6 +230,18 @@ namespace XzzLibrary.Source
         /// <summary>The grid opens for editing with the editor (the default).</summary>
         public bool isChangeExecReadOnly { get; set; } = true;
         public event xzCellButtonEventHandler CellButtonEvent;
+
+        /// <summary>With AutoMenuStrip, the grid's menu gets the row actions of its source.</summary>
+        internal void AddRowMenu(xzBindingSourceBase source)
+        {
+            if (!AutoMenuStrip) return;
+            if (ContextMenuStrip == null) ContextMenuStrip = new ContextMenuStrip();
+            foreach (var item in new[] { Tuple.Create("插入行", xzGridEditorMenuStriMode.Insert), Tuple.Create("删除行", xzGridEditorMenuStriMode.Delete), Tuple.Create("删除全部行", xzGridEditorMenuStriMode.DeleteAll) })
+            {
+                xzGridEditorMenuStriMode mode = item.Item2;
+                ContextMenuStrip.Items.Add(new ToolStripMenuItem(item.Item1, null, delegate { if (!ReadOnly) source.MenuAction(mode); }) { Name = item.Item1 });
+            }
+        }
 
         /// <summary>Raises CellButtonEvent for a cell of a lookup column (pick or clear), on the current row.</summary>
         public void PerformCellButton(int rowIndex, int columnIndex, xzTextBoxSelectStyle style)

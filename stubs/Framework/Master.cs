@@ -37,6 +37,9 @@ namespace XzzLibrary.Source
         public bool ColumnExChange { get; set; }
         /// <summary>The editor whose boxes show the current bill (from the board).</summary>
         public xzEditor Editor { get; set; }
+        /// <summary>The module's rows of its table (from the module definition), and the values a new row of the module gets.</summary>
+        public string ModuleFilter { get; set; }
+        public Hashtable ModuleDefaults { get; } = new Hashtable();
         /// <summary>The client's copy of the module's tables.</summary>
         public DataSet Data { get; private set; }
 
@@ -57,7 +60,7 @@ namespace XzzLibrary.Source
             if (Server == null) return;
             object key = (Current as DataRowView)?[KeyColumn];
             Data = new DataSet();
-            if (TableName != null) Data.Tables.Add(Server.GetDataTable(TableName, null));
+            if (TableName != null) Data.Tables.Add(Server.Database.Select(TableName, ModuleFilter));
             foreach (xzBindingSourceDetail d in DetailArg)
             {
                 if (d.TableName == null) continue;
@@ -154,6 +157,7 @@ namespace XzzLibrary.Source
                     if (!notColumns.Contains(c.ColumnName)) row[c] = from[c];
             if (table.Columns.Contains(EditInfo.TheDate) && row[EditInfo.TheDate] == DBNull.Value && table.Columns[EditInfo.TheDate].DataType == typeof(DateTime))
                 row[EditInfo.TheDate] = (SystemParam?.ServerTime ?? DateTime.Now).Date;
+            foreach (DictionaryEntry d in ModuleDefaults) row[(string)d.Key] = d.Value;
             row[KeyColumn] = Server.NextBillNo(TableName, KeyColumn, BillNoStyle, SystemParam?.ServerTime ?? DateTime.Now);
             table.Rows.Add(row);
             ApplyFilter();
@@ -224,14 +228,22 @@ namespace XzzLibrary.Source
             var before = new xzSourceStateEventArgs(xzEventOrder.Before, signBit, next);
             handler?.Invoke(this, before);
             if (!before.isExec) return false;
-            row[column] = next;
-            EndEdit();
+            object key = row[KeyColumn];
+            StoreState(key, column, next);
             var after = new xzSourceStateEventArgs(xzEventOrder.After, signBit, next);
             handler?.Invoke(this, after);
-            if (!after.isExec) { Data.RejectChanges(); ResetBindings(false); return false; }
-            Server.SaveBill(this, row[KeyColumn]);
+            if (after.isExec) return true;
+            StoreState(key, column, state);
+            return false;
+        }
+
+        private void StoreState(object key, string column, int value)
+        {
+            Locate(key);
+            ((DataRowView)Current)[column] = value;
+            EndEdit();
+            Server.SaveBill(this, key);
             Data.AcceptChanges();
-            return true;
         }
 
         /// <summary>Print or preview: the board's handler decides; the host's renderer shows the bill.</summary>

@@ -49,24 +49,25 @@ namespace XzzLibrary.Server
             return table;
         }
 
-        /// <summary>A copy of the table's rows that meet the filter.</summary>
+        /// <summary>A copy of the table's rows that meet the filter; a server view (ServerView) reads its base table.</summary>
         public DataTable Select(string name, string filter)
         {
-            DataTable table = Table(name);
+            DataRow view = Data.Tables.Contains(name) ? null : Table("ServerView").Select(string.Format("Name = '{0}'", name.Replace("'", "''"))).FirstOrDefault();
+            DataTable table = Table(view == null ? name : (string)view["BaseTable"]);
+            string where = string.Join(" and ", new[] { view?["Filter"] as string, filter }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")"));
             DataTable copy = table.Clone();
-            foreach (DataRow row in table.Select(string.IsNullOrWhiteSpace(filter) ? null : filter)) copy.ImportRow(row);
+            copy.TableName = name;
+            foreach (DataRow row in table.Select(where == "" ? null : where)) copy.ImportRow(row);
             copy.AcceptChanges();
             return copy;
         }
 
-        /// <summary>Views the server computes from arguments, by name; each module's server registers its own.</summary>
-        public Dictionary<string, Func<object[], DataTable>> Views { get; } = new Dictionary<string, Func<object[], DataTable>>();
-
+        /// <summary>A server view with arguments: its filter's {0}, {1} ... take them, quoted.</summary>
         public DataTable View(string name, object[] args)
         {
-            Func<object[], DataTable> view;
-            if (!Views.TryGetValue(name, out view)) throw new InvalidOperationException("服务器没有视图 " + name);
-            return view(args);
+            DataRow view = Table("ServerView").Select(string.Format("Name = '{0}'", name.Replace("'", "''"))).First();
+            string filter = string.Format((string)view["ArgFilter"], args.Select(a => Convert.ToString(a).Replace("'", "''")).ToArray());
+            return Select(name, filter);
         }
 
         /// <summary>A host setting by name, or null.</summary>
@@ -85,10 +86,11 @@ namespace XzzLibrary.Server
             return rows[0];
         }
 
-        /// <summary>The module's definition rows in another definition table.</summary>
+        /// <summary>The module's definition rows in another definition table (those of the module it is defined as).</summary>
         public DataRow[] ModuleRows(string table, string module)
         {
-            return Table(table).Select(string.Format("ModuleName = '{0}'", module.Replace("'", "''")));
+            string definedAs = Module(module)["DefinedAs"] as string ?? module;
+            return Table(table).Select(string.Format("ModuleName = '{0}'", definedAs.Replace("'", "''")));
         }
 
         /// <summary>The user's login info, or null when there is no such user.</summary>

@@ -27,13 +27,11 @@ namespace XzzLibrary.Server
             Module = module;
             DataRow definition = database.Module(module);
             Board = (string)definition["BoardClass"];
-            MasterTable = definition["MasterTable"] as string;
         }
 
         public Database Database { get; private set; }
         public string Module { get; private set; }
         public string Board { get; private set; }
-        public string MasterTable { get; private set; }
 
         public Hashtable getUserHashtable(Hashtable param, int mode, object remotingParam)
         {

@@ -28,8 +28,11 @@ namespace hy001Common
             DataRowView row = source.Current as DataRowView;
             if (e.EventOrder != xzEventOrder.After || row == null || row.Row.RowState == DataRowState.Detached) return;
             Database.Current.Table("History").Rows.Add(source.ModuleName, Convert.ToString(row[source.KeyColumn]),
-                e.SourceExercise.ToString(), source.SystemParam?.LoginInfo?.LoginUser, DateTime.Now);
+                Actions[(int)e.SourceExercise], source.SystemParam?.LoginInfo?.LoginUser, DateTime.Now);
         }
+
+        /// <summary>The history's name of each action, by its value.</summary>
+        private static readonly string[] Actions = { "新增", "修改", "保存", "删除", "取消", "刷新", "复制", "登记", "取消登记" };
 
         /// <summary>Shows the approval steps of the current bill's flow.</summary>
         public void ViewApproveFlow(xzBindingSourceMaster source, xzOptionDialogGride dialog)
