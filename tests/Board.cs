@@ -74,6 +74,21 @@ namespace AlroVo.Tests
             Get<xzTextBox>(textBox).PerformBottonClick();
         }
 
+        /// <summary>Once a window of type T opens (a modal dialog of the board's), lets the test fill and click it.</summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
         /// <summary>Clicks a button of the board's own strips by its field name.</summary>
         public void Click(string button)
         {

@@ -41,6 +41,11 @@ namespace XzzLibrary.Server
                 case 22: // does the order have planting registrations
                     result[0] = Registrations(db, Convert.ToString(param["BillNo"])) > 0;
                     break;
+                case 0: // may the order be split into these parts
+                    Split(db, param, false);
+                    break;
+                case 2: // split: one new order per part, with its acreage and the source's rows scaled by its share
+                    return Split(db, param, true);
                 case 10: // the cost items that a bill must keep
                     result[0] = new ArrayList(db.Table("DatumProduceCost").Select("IsFixed = true").Select(r => (string)r["TheCode"]).ToList());
                     break;
@@ -49,6 +54,57 @@ namespace XzzLibrary.Server
             }
             return result;
         }
+
+        /// <summary>Request: 0 the parts (index → {percent, acreage}), 1 the order, 2 its new UseState, 4 date, 5 remark, 8 server time.</summary>
+        private static Hashtable Split(Database db, Hashtable param, bool execute)
+        {
+            string billNo = Convert.ToString(param[1]);
+            DataTable plans = db.Table("ProducePlan");
+            DataRow source = plans.Select(string.Format("BillNo = '{0}'", Quote(billNo))).FirstOrDefault();
+            if (source == null) throw new InvalidOperationException(string.Format("指令单[{0}]不存在！", billNo));
+            if (hy001Common.BitTermMath.GetBitTrue(source["UseState"] as int? ?? 0, 4)) throw new InvalidOperationException(string.Format("指令单[{0}]已经拆分，不能再次拆分！", billNo));
+            var parts = (Hashtable)param[0];
+            decimal area = Enumerable.Range(0, parts.Count).Sum(i => ((decimal[])parts[i])[1]);
+            if (area != (decimal)source["AreaNumber"]) throw new InvalidOperationException(string.Format("拆分亩数之和[{0}]与指令单亩数[{1}]不符！", area, source["AreaNumber"]));
+            var result = new Hashtable();
+            if (!execute) return result;
+            for (int i = 0; i < parts.Count; i++)
+            {
+                decimal[] part = (decimal[])parts[i];
+                decimal share = part[0] / 100;
+                DataRow row = plans.NewRow();
+                row.ItemArray = source.ItemArray;
+                string newNo = db.NextBillNo("ProducePlan", "BillNo", "yyMMdd???", (DateTime)param[8]);
+                row["BillNo"] = newNo;
+                row["SrcBillNo"] = billNo;
+                row["TheBatch"] = source["TheBatch"] + "-" + (i + 1);
+                row["TheDate"] = DateTime.Parse(Convert.ToString(param[4])).Date;
+                row["Remark"] = param[5];
+                row["AreaNumber"] = row["PlanAreaNumber"] = part[1];
+                foreach (string money in new[] { "PlanSumMoney", "PlanNumber", "SumMoney" }) row[money] = Scaled(source[money], share);
+                row["TheState"] = row["UseState"] = row["PrintCount"] = 0;
+                plans.Rows.Add(row);
+                foreach (string detail in new[] { "ProducePlanFlow", "ProducePlanCost" })
+                {
+                    DataTable table = db.Table(detail);
+                    foreach (DataRow r in table.Select(string.Format("BillNo = '{0}'", Quote(billNo))))
+                    {
+                        DataRow copy = table.NewRow();
+                        copy.ItemArray = r.ItemArray;
+                        copy["BillNo"] = newNo;
+                        foreach (string money in new[] { "PlanSumMoney", "SumMoney" })
+                            if (table.Columns.Contains(money)) copy[money] = Scaled(r[money], share);
+                        table.Rows.Add(copy);
+                    }
+                }
+                result[i] = newNo;
+            }
+            source["UseState"] = param[2];
+            db.Data.AcceptChanges();
+            return result;
+        }
+
+        private static object Scaled(object value, decimal share) { return value == DBNull.Value ? value : Math.Round((decimal)value * share, 2); }
 
         internal static string Quote(object value) { return Convert.ToString(value).Replace("'", "''"); }
 
