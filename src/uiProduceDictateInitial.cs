@@ -176,6 +176,13 @@ namespace AlroVo
             InitializeComponent();
         }
 
+        public override void initial()
+        {
+            base.initial();
+            // Picking a category in the product lookup's tree narrows the product list.
+            tbxProduct.OptionDialog.AfterSelect += new xzTreeViewEventHandler(dlgProduct_AfterSelect);
+        }
+
         protected void dlgProduct_AfterSelect(object sender, xzTreeViewEventArgs e)
         {
             // The node is type-checked before the cast, so other node types leave the product
@@ -611,6 +618,7 @@ namespace AlroVo
             string Column = gdDetailCost.Columns[e.ColumnIndex].DataPropertyName.ToUpper();
             if (AreaNumber == 0) CalcStandardCost(0) ;
             else CalcCost(AreaNumber);
+            CalcBillData();
         }
 
         ///<summary> 

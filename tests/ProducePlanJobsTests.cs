@@ -239,8 +239,7 @@ namespace AlroVo.Tests
                 Assert.Equal(new[] { "E01" }, b.Offered.Cast<DataRowView>().Select(r => (string)r["TheCode"]));
 
                 xzOptionDialogGride products = b.Get<xzTextBox>("tbxProduct").OptionDialog;
-                DataRow melons = b.Db.Table("DatumProductSort").Select("SortCode = '02'")[0];
-                products.SelectTreeNode(new xzTreeNode("02", "瓜果", melons));
+                products.SelectTreeNode(products.TreeNodes()[0].Nodes[1]);
                 b.Pick("tbxProduct", "P002");
                 Assert.Equal(new[] { "P002" }, b.Offered.Cast<DataRowView>().Select(r => (string)r["ProductCode"]));
                 b.Pick("tbxProductSeed", "SD2");

@@ -162,6 +162,7 @@ namespace XzzLibrary.Source
             table.Rows.Add(row);
             ApplyFilter();
             Locate(row[KeyColumn]);
+            foreach (xzBindingSourceDetail d in DetailArg) d.ApplyFilter();
             BeginEditing(xzSourceModify.Insert);
         }
 

@@ -66,6 +66,24 @@ namespace XzzLibrary.Source
             treeValue = valueMember; treeDisplay = displayMember;
         }
         private string treeValue, treeDisplay;
+        /// <summary>The column of the split tree's rows that holds the parent node's value (none: a flat tree).</summary>
+        public string SplitTreeParent { get; set; }
+
+        /// <summary>The split tree's top nodes, each row under the node whose value its parent column names.</summary>
+        public TreeNode[] TreeNodes()
+        {
+            var nodes = new System.Collections.Generic.Dictionary<string, xzTreeNode>();
+            var top = new System.Collections.Generic.List<TreeNode>();
+            foreach (DataRowView r in SplitTree)
+                nodes[Convert.ToString(r[treeValue])] = new xzTreeNode(Convert.ToString(r[treeValue]), Convert.ToString(r[treeDisplay]), r.Row);
+            foreach (xzTreeNode node in nodes.Values)
+            {
+                xzTreeNode parent;
+                if (SplitTreeParent != null && nodes.TryGetValue(Convert.ToString(node.Row[SplitTreeParent]), out parent)) parent.Nodes.Add(node);
+                else top.Add(node);
+            }
+            return top.ToArray();
+        }
 
         /// <summary>Selecting a node of the split tree (the picker does it; so may a test).</summary>
         public void SelectTreeNode(TreeNode node)
@@ -102,7 +120,7 @@ namespace XzzLibrary.Source
                 if (SplitTree != null)
                 {
                     var tree = new TreeView { Dock = DockStyle.Left, Width = 160 };
-                    foreach (DataRowView r in SplitTree) tree.Nodes.Add(new xzTreeNode(Convert.ToString(r[treeValue]), Convert.ToString(r[treeDisplay]), r.Row));
+                    tree.Nodes.AddRange(TreeNodes());
                     tree.AfterSelect += (s, e) => { SelectTreeNode(e.Node); view.RowFilter = LookSource.FilterProperty.Combine(null); };
                     form.Controls.Add(tree);
                 }

@@ -19,6 +19,7 @@ namespace XzzLibrary.Server
         static ServerSked()
         {
             Requests["uiProducePlan"] = ProducePlanServer.Request;
+            Requests["uiProduceDictateInitial"] = ProducePlanServer.Request;
         }
 
         public ServerSked(Database database, string module)
