@@ -663,6 +663,7 @@ namespace AlroVo
             this.ListSource.DetailKeyColumn = null;
             this.ListSource.MasterKeyColumn = null;
             this.ListSource.ChangeSourceExercise += new XzzLibrary.Source.xzSourceExerciseEventHandler(this.ListSource_ChangeSourceExercise);
+            this.ListSource.SourceMenu += new XzzLibrary.Source.xzSourceMenuEventHandler(this.ListSource_SourceMenu);
             // 
             // dlgCurUnit
             // 

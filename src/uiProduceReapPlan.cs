@@ -31,6 +31,12 @@ namespace AlroVo
         }
 
         #region 基本操作
+        public override void initial()
+        {
+            // A new plan takes its logistics unit from the logged-in user's info.
+            FLnUserInfo = new hy001Common.LnUserInfo(SystemParam.LoginInfo);
+            base.initial();
+        }
 
         private void Editor_ChangeReadOnly(object sender, xzEditorReadOnlyEventArgs e)
         {
@@ -412,7 +418,7 @@ namespace AlroVo
 
                             break;
                         case xzTextBoxSelectStyle.Tab:
-                            this.DetailSource.SetCurrentRowFieldNull("CurUnitCode", "CurUnitName", "UnitRate");
+                            this.DetailSource.SetCurrentRowFieldNull("CurUnitCode", "CurUnitName", "CurUnitRate");
                             break;
                     }
                     break;
@@ -542,7 +548,7 @@ namespace AlroVo
                             CopartnerContent(this.dlgCopartner);
                             break;
                         case xzTextBoxSelectStyle.Tab:
-                            this.DetailSource.SetCurrentRowFieldNull("Copartner", "CopartnerName", "CopartnerSort");
+                            this.ListSource.SetCurrentRowFieldNull("Copartner", "CopartnerName", "CopartnerSort");
                             break;
                     }
                     break;

@@ -40,7 +40,9 @@ namespace AlroVo.Start
         public static Form Open(Database db, string module)
         {
             DataRow definition = db.Module(module);
-            Type boardType = typeof(uiProducePlan).Assembly.GetType("AlroVo." + definition["BoardClass"], true);
+            // The project's boards, or a stand-in for a module of the host's own.
+            Type boardType = typeof(uiProducePlan).Assembly.GetType("AlroVo." + definition["BoardClass"])
+                ?? typeof(xzUIBoardBase).Assembly.GetType("XzzLibrary.Source." + definition["BoardClass"], true);
             var board = (xzUIBoardBase)Activator.CreateInstance(boardType);
             var server = new ServerSked(db, module);
             xzLoginInfo login = db.Login(db.Setting("LoginUser"));

@@ -100,7 +100,7 @@ namespace AlroVo.Tests
         public void RowMenu(string grid, int row, string item)
         {
             var g = Get<xzGrid>(grid);
-            g.CurrentCell = g[0, row];
+            if (row < g.RowCount) g.CurrentCell = g[0, row];
             g.ContextMenuStrip.Items[item].PerformClick();
         }
 

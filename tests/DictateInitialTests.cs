@@ -147,7 +147,7 @@ namespace AlroVo.Tests
             {
                 b.Ui.MasterSource.Locate("261205001");
                 b.Toolbar("修改");
-                Assert.Equal("单据[261205001]已被单据[261201001]引用，不能删除！", b.Messages.Last());
+                Assert.Equal("单据[261205001]已被单据[261201001]引用，不能修改或删除！", b.Messages.Last());
                 Assert.Equal(xzSourceModify.Locate, b.Ui.MasterSource.SourceModify);
 
                 b.Click("btnApprove");

@@ -112,7 +112,7 @@ namespace AlroVo.Tests
                 order["SrcBillNo"] = "261201001";
                 b.Ui.MasterSource.Locate("261201001");
                 b.Toolbar("删除");
-                Assert.Equal("单据[261201001]已被单据[261203001]引用，不能删除！", b.Messages.Last());
+                Assert.Equal("单据[261201001]已被单据[261203001]引用，不能修改或删除！", b.Messages.Last());
                 Assert.Single(b.Db.Table("ProducePlan").Select("BillNo = '261201001'"));
 
                 order["SrcBillNo"] = System.DBNull.Value;

@@ -227,8 +227,7 @@ namespace XzzLibrary.Source
         public xzGridFoot GridFoot { get; set; }
         public bool MultiHeaders { get; set; }
         public bool ReadOnlyEx { get; set; }
-        /// <summary>The grid opens for editing with the editor (the default).</summary>
-        public bool isChangeExecReadOnly { get; set; } = true;
+        public bool isChangeExecReadOnly { get; set; }
         public event xzCellButtonEventHandler CellButtonEvent;
 
         /// <summary>With AutoMenuStrip, the grid's menu gets the row actions of its source.</summary>

@@ -67,6 +67,13 @@ namespace XzzLibrary.Source
                 if (!Data.Tables.Contains(d.TableName)) Data.Tables.Add(Server.GetDataTable(d.TableName, null));
                 d.DataSource = Data.Tables[d.TableName].DefaultView;
             }
+            foreach (xzBindingSourceDetail d in DetailArg)
+                if (d.ParentSource != null)
+                {
+                    DataTable parent = Data.Tables[d.ParentSource.TableName], child = Data.Tables[d.TableName];
+                    Data.Relations.Add(d.RelationName, new[] { parent.Columns[d.ParentSource.KeyColumn], parent.Columns[d.MasterKeyColumn] },
+                        new[] { child.Columns[d.KeyColumn], child.Columns[d.DetailKeyColumn] }, false);
+                }
             if (TableName != null) DataSource = Data.Tables[TableName].DefaultView;
             ApplyFilter();
             foreach (xzBindingSourceDetail d in DetailArg) d.ApplyFilter();
@@ -132,11 +139,11 @@ namespace XzzLibrary.Source
             SetEditState(false);
         }
 
-        /// <summary>The editor's boxes and the detail grids that follow it (isChangeExecReadOnly) open or close for editing.</summary>
+        /// <summary>The editor's boxes and the bill's detail grids open or close for editing.</summary>
         private void SetEditState(bool readOnly)
         {
             foreach (xzBindingSourceDetail d in DetailArg)
-                if (d.DisapleProperty.Grid is xzGrid && ((xzGrid)d.DisapleProperty.Grid).isChangeExecReadOnly) d.DisapleProperty.Grid.ReadOnly = readOnly;
+                if (d.DisapleProperty.Grid != null && d.MasterSource == this) d.DisapleProperty.Grid.ReadOnly = readOnly;
             Editor?.SetReadOnly(readOnly, SourceModify == xzSourceModify.Insert);
         }
 
@@ -155,7 +162,7 @@ namespace XzzLibrary.Source
             if (from != null)
                 foreach (DataColumn c in table.Columns)
                     if (!notColumns.Contains(c.ColumnName)) row[c] = from[c];
-            if (table.Columns.Contains(EditInfo.TheDate) && row[EditInfo.TheDate] == DBNull.Value && table.Columns[EditInfo.TheDate].DataType == typeof(DateTime))
+            if (table.Columns.Contains(EditInfo.TheDate) && table.Columns[EditInfo.TheDate].DataType == typeof(DateTime))
                 row[EditInfo.TheDate] = (SystemParam?.ServerTime ?? DateTime.Now).Date;
             foreach (DictionaryEntry d in ModuleDefaults) row[(string)d.Key] = d.Value;
             row[KeyColumn] = Server.NextBillNo(TableName, KeyColumn, BillNoStyle, SystemParam?.ServerTime ?? DateTime.Now);

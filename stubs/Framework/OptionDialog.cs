@@ -51,13 +51,14 @@ namespace XzzLibrary.Source
         public void Exec()
         {
             ArrayList rows = Pick(false);
-            DataRowView target = (DataSource as BindingSource)?.Current as DataRowView;
+            var source = DataSource as BindingSource ?? (Param as xzCellButtonEventArgs)?.CurrentColumn?.DataGridView?.DataSource as BindingSource;
+            DataRowView target = source?.Current as DataRowView;
             if (rows.Count == 0 || target == null || FieldMap.Count == 0) return;
             DataRow pick = ((DataRowView)rows[0]).Row;
             foreach (DictionaryEntry map in FieldMap)
                 if (target.Row.Table.Columns.Contains((string)map.Key)) target[(string)map.Key] = pick[(string)map.Value];
             ModifyDatum?.Invoke(this, new xzModifyDatumEventArgs(target.Row, AssembleDeal));
-            (DataSource as BindingSource).EndEdit();
+            source.EndEdit();
         }
 
         public void InitialSplitTree(DataView view, string valueMember, string displayMember)
@@ -91,7 +92,7 @@ namespace XzzLibrary.Source
             AfterSelect?.Invoke(this, new xzTreeViewEventArgs(new TreeViewEventArgs(node, TreeViewAction.ByMouse)));
         }
 
-        /// <summary>The list's rows that pass the tree and other filters and the assemble sort.</summary>
+        /// <summary>The list's rows that pass the tree and other filters.</summary>
         public DataView ListView()
         {
             DataView source = LookSource.DataSource as DataView ?? (LookSource.DataSource as DataTable)?.DefaultView;

@@ -29,7 +29,8 @@ namespace XzzLibrary.Source
         public event xzSourceCopytoEventHandler SourceCopyto;
         public event xzSourceMenuEventHandler SourceMenu;
 
-        protected DataRowView CurrentRow { get { return Current as DataRowView; } }
+        /// <summary>The current row, or null while the list is being replaced (its position is then out of range).</summary>
+        public DataRowView CurrentRow { get { return Position >= 0 && Position < Count ? this[Position] as DataRowView : null; } }
 
         /// <summary>Every field of the current row but its key becomes null.</summary>
         public void SetCurrentRowNull()
@@ -117,6 +118,9 @@ namespace XzzLibrary.Source
         public string MasterKeyColumn { get; set; }
         public xzBindingSourceMaster MasterSource { get; set; }
         public xzTableParam TableParam { get; } = new xzTableParam();
+        /// <summary>The detail whose rows this one's rows belong to (DetailKeyColumn = its MasterKeyColumn), and their relation's name.</summary>
+        public xzBindingSourceDetail ParentSource { get; set; }
+        public string RelationName { get; set; }
 
         /// <summary>The rows of the master's current bill.</summary>
         protected override string BaseFilter
@@ -135,6 +139,11 @@ namespace XzzLibrary.Source
             DataRowView master = MasterSource?.Current as DataRowView;
             DataRowView row = (DataRowView)AddNew();
             if (master != null && KeyColumn != null) row[KeyColumn] = master[MasterSource.KeyColumn];
+            if (ParentSource?.Current is DataRowView) row[DetailKeyColumn] = ((DataRowView)ParentSource.Current)[MasterKeyColumn];
+            // Rows are numbered within their bill.
+            DataTable table = row.Row.Table;
+            if (table.Columns.Contains("RowNo") && KeyColumn != null)
+                row["RowNo"] = table.Select(string.Format("{0} = '{1}'", KeyColumn, Convert.ToString(row[KeyColumn]).Replace("'", "''"))).Select(r => r["RowNo"] as int? ?? 0).DefaultIfEmpty(0).Max() + 1;
             EndEdit();
             RaiseExercise(xzSourceExercise.Insert, xzEventOrder.After);
             return true;

@@ -20,7 +20,7 @@ namespace XzzLibrary.Server
                     DataRow user = db.Data.Tables.Cast<DataTable>()
                         .Where(t => t.Columns.Contains("SrcBillNo") && t.Columns.Contains("BillNo"))
                         .SelectMany(t => t.Select(string.Format("SrcBillNo = '{0}' and BillNo <> '{0}'", Quote(billNo)))).FirstOrDefault();
-                    if (user != null) throw new InvalidOperationException(string.Format("单据[{0}]已被单据[{1}]引用，不能删除！", billNo, user["BillNo"]));
+                    if (user != null) throw new InvalidOperationException(string.Format("单据[{0}]已被单据[{1}]引用，不能修改或删除！", billNo, user["BillNo"]));
                     break;
                 case 3: // is the batch already on another planting order
                     result[0] = db.Table("ProducePlan").Select(string.Format("BillNo <> '{0}' and TheBatch = '{1}' and PlanKind in ('Dictate', 'Initial')",

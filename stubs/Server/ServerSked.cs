@@ -20,6 +20,7 @@ namespace XzzLibrary.Server
         {
             Requests["uiProducePlan"] = ProducePlanServer.Request;
             Requests["uiProduceDictateInitial"] = ProducePlanServer.Request;
+            Requests["uiProduceReapPlan"] = ProduceReapPlanServer.Request;
         }
 
         public ServerSked(Database database, string module)

@@ -47,7 +47,7 @@ namespace hy001Common
         /// <summary>The list follows the detail: it shows the rows under the detail's current row.</summary>
         public void DetailPosition(xzBindingSourceDetail detail, xzBindingSourceDetail list)
         {
-            DataRowView row = detail.Current as DataRowView;
+            DataRowView row = detail.CurrentRow;
             list.FilterProperty.OtherRowFilter = row == null || list.DetailKeyColumn == null ? "1 = 0"
                 : string.Format("{0} = '{1}'", list.DetailKeyColumn, Convert.ToString(row[list.MasterKeyColumn ?? list.DetailKeyColumn]).Replace("'", "''"));
         }
