@@ -304,6 +304,15 @@ namespace AlroVo
 
         #endregion
 
+        public override void initial()
+        {
+            base.initial();
+            // The category tree comes from the module's table view item; selecting a node filters the items.
+            MainBoard.GroupTree.AfterSelect += new TreeViewEventHandler(GroupTree_AfterSelect);
+            Hashtable htsArg = new xzTableViewDeal().LoadTableViewArg((ServerSked as IServerSkedDatabase).GetTableParams(MasterSource.ModuleName, SystemParam.RemotingParam));
+            CreateTree(htsArg[ModuleName.ToUpper()] as xzTableViewItem);
+        }
+
         // _Code 动态生成树
         private void CreateTree(xzTableViewItem tviTree)
         {
@@ -413,7 +422,7 @@ namespace AlroVo
                 xhtItemTable.Add(0, drvCurrent["TheCode"]);
                 // Mode 1 asks the server whether this code already exists, and element 0 of the
                 // result is cast straight to bool, so the server must return a bool there.
-                bool isExist = (bool)(ServerSked as IServerSkedUserExecEx).getUserHashtable(xhtItemTable, 1, SystemParam.RemotingParam)[0];
+                bool isExist = drvCurrent.Row.RowState == DataRowState.Added && (bool)(ServerSked as IServerSkedUserExecEx).getUserHashtable(xhtItemTable, 1, SystemParam.RemotingParam)[0];
                 if (isExist)
                 {
                     xzException.WarnBox("编号已经存在，无法进行当前操作！");

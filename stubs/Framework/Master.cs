@@ -52,6 +52,11 @@ namespace XzzLibrary.Source
         public event xzSourceRefurbishEventHandler SourceRefurbish;
         public event xzSourceGetDetailEventHandler GetDetailEvent;
 
+        /// <summary>While a new bill is entered the filters rest, so that it stays shown whatever its fields.</summary>
+        private bool inserting;
+
+        internal override void ApplyFilter() { Filter = inserting ? "" : FilterProperty.Combine(null); }
+
         internal ServerSked Server { get { return (ServerSked ?? SystemParam?.ServerSked) as ServerSked; } }
 
         /// <summary>Loads the master table and every detail table from the server, keeping the current bill.</summary>
@@ -142,6 +147,7 @@ namespace XzzLibrary.Source
         /// <summary>The editor's boxes and the bill's detail grids open or close for editing.</summary>
         private void SetEditState(bool readOnly)
         {
+            if (readOnly && inserting) { inserting = false; ApplyFilter(); }
             foreach (xzBindingSourceDetail d in DetailArg)
                 if (d.DisapleProperty.Grid != null && d.MasterSource == this) d.DisapleProperty.Grid.ReadOnly = readOnly;
             Editor?.SetReadOnly(readOnly, SourceModify == xzSourceModify.Insert);
@@ -166,6 +172,7 @@ namespace XzzLibrary.Source
                 row[EditInfo.TheDate] = (SystemParam?.ServerTime ?? DateTime.Now).Date;
             foreach (DictionaryEntry d in ModuleDefaults) row[(string)d.Key] = d.Value;
             row[KeyColumn] = Server.NextBillNo(TableName, KeyColumn, BillNoStyle, SystemParam?.ServerTime ?? DateTime.Now);
+            inserting = true;
             table.Rows.Add(row);
             ApplyFilter();
             Locate(row[KeyColumn]);

@@ -90,7 +90,7 @@ namespace XzzLibrary.Source
             return e.NotColumns ?? new string[0];
         }
 
-        internal void ApplyFilter() { Filter = FilterProperty.Combine(BaseFilter); }
+        internal virtual void ApplyFilter() { Filter = FilterProperty.Combine(BaseFilter); }
         protected virtual string BaseFilter { get { return null; } }
 
         internal virtual bool DoInsert()

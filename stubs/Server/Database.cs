@@ -110,10 +110,11 @@ namespace XzzLibrary.Server
         {
             style = string.IsNullOrEmpty(style) ? "yyMMdd???" : style;
             int digits = style.Count(c => c == '?');
-            string prefix = time.ToString(style.Replace("?", ""), CultureInfo.InvariantCulture);
+            string format = style.Replace("?", "");
+            string prefix = format.Length == 0 ? "" : time.ToString(format, CultureInfo.InvariantCulture);
             int next = Table(tableName).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[key]))
                 .Where(k => k.StartsWith(prefix) && k.Length == prefix.Length + digits)
-                .Select(k => int.Parse(k.Substring(prefix.Length))).DefaultIfEmpty(0).Max() + 1;
+                .Select(k => { int n; return int.TryParse(k.Substring(prefix.Length), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1;
             return prefix + next.ToString(new string('0', digits));
         }
 

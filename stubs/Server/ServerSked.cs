@@ -21,6 +21,7 @@ namespace XzzLibrary.Server
             Requests["uiProducePlan"] = ProducePlanServer.Request;
             Requests["uiProduceDictateInitial"] = ProducePlanServer.Request;
             Requests["uiProduceReapPlan"] = ProduceReapPlanServer.Request;
+            Requests["uiProducePlanOtherCost"] = ProducePlanOtherCostServer.Request;
         }
 
         public ServerSked(Database database, string module)
