@@ -31,6 +31,36 @@ namespace AlroVo
         #endregion
 
         #region 事件处理区
+        // The Tools strip is shown on the navigator's parent while the page is open, as on the
+        // order processing board.
+        private void MasterSource_InitialPageEvent(object sender, xzSourceInitialPageEventArgs e)
+        {
+            if ((MasterSource.Navigator != null) && (MasterSource.Navigator.Parent != null))
+            {
+                switch (e.EventOrder)
+                {
+                    case xzEventOrder.事件执行后:
+                        if (MasterSource.Navigator.Parent.Contains(Tools))
+                            Tools.Visible = true;
+                        else
+                            MasterSource.Navigator.Parent.Controls.Add(Tools);
+                        break;
+                    case xzEventOrder.事件执行后继续向下执行:
+                        Tools.Visible = false;
+                        break;
+                }
+            }
+        }
+
+        private void MasterSource_CloseEvent(object sender, xzSourceCloseEventArgs e)
+        {
+            if ((MasterSource.Navigator != null) && (MasterSource.Navigator.Parent != null))
+            {
+                if (MasterSource.Navigator.Parent.Contains(Tools))
+                    MasterSource.Navigator.Parent.Controls.Remove(Tools);
+            }
+        }
+
         //成本维护
         private void UpdateCost(object sender, EventArgs e)
         {

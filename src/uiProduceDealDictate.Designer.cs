@@ -20,6 +20,13 @@ namespace AlroVo
             this.btnPlant = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.btnLog = new System.Windows.Forms.ToolStripButton();
+            this.btnExecFinish = new System.Windows.Forms.ToolStripButton();
+            this.btnCancelFinish = new System.Windows.Forms.ToolStripButton();
+            this.btnUpdateDate = new System.Windows.Forms.ToolStripButton();
+            this.btnUpdateArea = new System.Windows.Forms.ToolStripButton();
+            this.mspDictate = new System.Windows.Forms.ContextMenuStrip();
+            this.mnuLog = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPlant = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.MasterSource)).BeginInit();
             this.Tools.SuspendLayout();
             this.SuspendLayout();
@@ -35,7 +42,11 @@ namespace AlroVo
             this.Tools.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnPlant,
             this.btnLog,
-            this.toolStripSeparator2});
+            this.toolStripSeparator2,
+            this.btnExecFinish,
+            this.btnCancelFinish,
+            this.btnUpdateDate,
+            this.btnUpdateArea});
             this.Tools.Location = new System.Drawing.Point(0, 0);
             this.Tools.Name = "Tools";
             this.Tools.Size = new System.Drawing.Size(695, 25);
@@ -67,11 +78,55 @@ namespace AlroVo
             this.btnLog.Text = "登记日记";
             this.btnLog.Click += new System.EventHandler(this.btnLog_Click);
             // 
+            // btnExecFinish
+            // 
+            this.btnExecFinish.Name = "btnExecFinish";
+            this.btnExecFinish.Text = "执行生产完成指令";
+            this.btnExecFinish.Click += new System.EventHandler(this.ExecFinish);
+            // 
+            // btnCancelFinish
+            // 
+            this.btnCancelFinish.Name = "btnCancelFinish";
+            this.btnCancelFinish.Text = "取消生产完成指令";
+            this.btnCancelFinish.Click += new System.EventHandler(this.CancelFinish);
+            // 
+            // btnUpdateDate
+            // 
+            this.btnUpdateDate.Name = "btnUpdateDate";
+            this.btnUpdateDate.Text = "更新日期";
+            this.btnUpdateDate.Click += new System.EventHandler(this.UpdateDate);
+            // 
+            // btnUpdateArea
+            // 
+            this.btnUpdateArea.Name = "btnUpdateArea";
+            this.btnUpdateArea.Text = "更新亩数";
+            this.btnUpdateArea.Click += new System.EventHandler(this.UpdateArea);
+            // 
+            // mspDictate
+            // 
+            this.mspDictate.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuLog,
+            this.mnuPlant});
+            this.mspDictate.Name = "mspDictate";
+            // 
+            // mnuLog
+            // 
+            this.mnuLog.Name = "mnuLog";
+            this.mnuLog.Text = "登记日记";
+            this.mnuLog.Click += new System.EventHandler(this.LogMenu_Click);
+            // 
+            // mnuPlant
+            // 
+            this.mnuPlant.Name = "mnuPlant";
+            this.mnuPlant.Text = "种植登记";
+            this.mnuPlant.Click += new System.EventHandler(this.PlantMenu_Click);
+            // 
             // uiProduceDealDictate
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.Tools);
+            this.ContextMenuStrip = this.mspDictate;
             this.Name = "uiProduceDealDictate";
             this.Controls.SetChildIndex(this.Tools, 0);
             ((System.ComponentModel.ISupportInitialize)(this.MasterSource)).EndInit();
@@ -86,5 +141,12 @@ namespace AlroVo
         private System.Windows.Forms.ToolStripButton btnPlant;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton btnLog;
+        private System.Windows.Forms.ToolStripButton btnExecFinish;
+        private System.Windows.Forms.ToolStripButton btnCancelFinish;
+        private System.Windows.Forms.ToolStripButton btnUpdateDate;
+        private System.Windows.Forms.ToolStripButton btnUpdateArea;
+        private System.Windows.Forms.ContextMenuStrip mspDictate;
+        private System.Windows.Forms.ToolStripMenuItem mnuLog;
+        private System.Windows.Forms.ToolStripMenuItem mnuPlant;
     }
 }

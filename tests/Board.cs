@@ -75,18 +75,27 @@ namespace AlroVo.Tests
         }
 
         /// <summary>Once a window of type T opens (a modal dialog of the board's), lets the test fill and click it.</summary>
-        public static void WhenShown<T>(Action<T> act) where T : Form
+        public static void WhenShown<T>(Action<T> act, Func<bool> ready = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null) return;
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null || (ready != null && !ready())) return;
                 timer.Stop();
                 timer.Dispose();
                 act(form);
             };
             timer.Start();
+        }
+
+        /// <summary>Selects the rows of the board's list whose key is one of these.</summary>
+        public void SelectRows(params string[] keys)
+        {
+            DataGridView grid = Ui.MasterSource.DisapleProperty.Grid;
+            grid.ClearSelection();
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Selected = keys.Contains(((DataRowView)row.DataBoundItem)[Ui.MasterSource.KeyColumn]);
         }
 
         /// <summary>Clicks a button of the board's own strips by its field name.</summary>

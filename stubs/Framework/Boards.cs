@@ -163,9 +163,12 @@ namespace XzzLibrary.Source
         protected readonly xzGrid gdList = new xzGrid { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, Name = "gdList" };
         private readonly ToolStrip tools;
 
+        private readonly ToolStripTextBox cause = new ToolStripTextBox { Name = "条件", ToolTipText = "查询条件，以逗号分隔" };
+
         public xzUIBoardFilter()
         {
-            tools = Toolbar(Button("查询", () => MasterSource.ExerciseProperty.RefurbishAll()));
+            tools = Toolbar(Button("查询", () => Query(cause.Text)));
+            tools.Items.Insert(0, cause);
             Controls.Add(gdList);
             Controls.Add(tools);
             gdList.DataSource = MasterSource;
@@ -174,6 +177,15 @@ namespace XzzLibrary.Source
         }
 
         public xzFilterParam FilterParam { get; } = new xzFilterParam();
+
+        /// <summary>The user's conditions (comma separated) become the filter's arguments, and the list is queried.</summary>
+        public void Query(string conditions)
+        {
+            cause.Text = conditions;
+            FilterParam.CauseStrArg = conditions.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            MasterSource.FilterArgs = FilterParam.CauseStrArg;
+            MasterSource.ExerciseProperty.RefurbishAll();
+        }
     }
 
     public class xzFilterParam

@@ -40,6 +40,8 @@ namespace XzzLibrary.Source
         /// <summary>The module's rows of its table (from the module definition), and the values a new row of the module gets.</summary>
         public string ModuleFilter { get; set; }
         public Hashtable ModuleDefaults { get; } = new Hashtable();
+        /// <summary>The arguments of the module's query, from a filter board's conditions.</summary>
+        public string[] FilterArgs { get; set; } = new string[0];
         /// <summary>The client's copy of the module's tables.</summary>
         public DataSet Data { get; private set; }
 
@@ -65,7 +67,11 @@ namespace XzzLibrary.Source
             if (Server == null) return;
             object key = (Current as DataRowView)?[KeyColumn];
             Data = new DataSet();
-            if (TableName != null) Data.Tables.Add(Server.Database.Select(TableName, ModuleFilter));
+            string filter = ModuleFilter;
+            // A module query with arguments ({0} ...) takes them from the user's filter; without them it lists nothing.
+            if (filter != null && filter.Contains("{0}"))
+                filter = FilterArgs.Length == 0 ? "1 = 0" : string.Format(filter, FilterArgs.Select(a => (object)a.Trim().Replace("'", "''")).ToArray());
+            if (TableName != null) Data.Tables.Add(Server.Database.Select(TableName, filter));
             foreach (xzBindingSourceDetail d in DetailArg)
             {
                 if (d.TableName == null) continue;

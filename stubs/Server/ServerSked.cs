@@ -22,6 +22,8 @@ namespace XzzLibrary.Server
             Requests["uiProduceDictateInitial"] = ProducePlanServer.Request;
             Requests["uiProduceReapPlan"] = ProduceReapPlanServer.Request;
             Requests["uiProducePlanOtherCost"] = ProducePlanOtherCostServer.Request;
+            Requests["uiProduceDealDictate"] = ProduceDealServer.DictateRequest;
+            Requests["uiProduceDealCost"] = ProduceDealServer.CostRequest;
         }
 
         public ServerSked(Database database, string module)
