@@ -222,6 +222,7 @@ namespace AlroVo
             this.tbxLogicOne.TabIndex = 160;
             this.tbxLogicOne.Title = "源单类型";
             this.tbxLogicOne.TitleForeColor = System.Drawing.SystemColors.ControlText;
+            this.tbxLogicOne.TextBoxListChanged += new XzzLibrary.Source.xzTextBoxListChangedEventHandler(this.tbxSrcBillSort_TextBoxListChanged);
             // 
             // tbxCopartner
             // 

@@ -31,6 +31,14 @@ namespace AlroVo
             InitializeComponent();
         }
         #region 无法用设计器设置的部分	
+        public override void initial()
+        {
+            base.initial();
+            // Picking a partner sort or a company in a lookup's tree narrows its list.
+            tbxCopartner.OptionDialog.AfterSelect += new xzTreeViewEventHandler(tbxCopartner_AfterSelect);
+            tbxShop.OptionDialog.AfterSelect += new xzTreeViewEventHandler(tbxShop_AfterSelect);
+        }
+
         public override void OnTransfer(Hashtable htParam)
         {
             // Only a transfer that carries BillNo fills the bill from a source. It also sets
@@ -227,8 +235,8 @@ namespace AlroVo
                 if ((this.MasterSource.DataSource as DataView).Table.Columns.Contains(this.MasterSource.EditInfo.TheDate))
                 {
                     //判断是否己经结帐  
-                    bool rq = Convert.ToDateTime(drvMaster["TheDate"]) <= this.FReckoning.getStorLockDate(xzSqlAnalysis.getStrValue(drvMaster["ShopCode"]));
-                    bool rq1 = Convert.ToDateTime(drvMaster["TheDate"]) <= this.FReckoning.getStorReckonDate(xzSqlAnalysis.getStrValue(drvMaster["ShopCode"]));
+                    bool rq = Convert.ToDateTime(drvMaster[this.MasterSource.EditInfo.TheDate]) <= this.FReckoning.getStorLockDate(xzSqlAnalysis.getStrValue(drvMaster["ShopCode"]));
+                    bool rq1 = Convert.ToDateTime(drvMaster[this.MasterSource.EditInfo.TheDate]) <= this.FReckoning.getStorReckonDate(xzSqlAnalysis.getStrValue(drvMaster["ShopCode"]));
 
                     if (rq || rq1)
                     {

@@ -78,6 +78,8 @@ namespace XzzLibrary.Source
                 xzUIBoardBase.Button("取消", () => Run(xzSourceExercise.Cancel, false)),
                 xzUIBoardBase.Button("刷新", () => Run(xzSourceExercise.Refresh, false)),
                 xzUIBoardBase.Button("复制", () => Run(xzSourceExercise.Copy, true)),
+                xzUIBoardBase.Button("登记", () => Run(xzSourceExercise.Enrol, false)),
+                xzUIBoardBase.Button("取消登记", () => Run(xzSourceExercise.Antieenrol, false)),
                 xzUIBoardBase.Button("确认", () => master?.ChangeState(0, true)),
                 xzUIBoardBase.Button("取消确认", () => master?.ChangeState(0, false)),
                 xzUIBoardBase.Button("打印预览", () => master?.Print(xzPrintMode.View)));

@@ -199,10 +199,12 @@ namespace XzzLibrary.Source
             {
                 if (d.TableName == null) continue;
                 DataTable table = Data.Tables[d.TableName];
+                string[] skip = d.RaiseCopyto();
                 foreach (DataRow r in table.Select(string.Format("{0} = '{1}'", d.KeyColumn, oldKey)))
                 {
                     DataRow copy = table.NewRow();
                     copy.ItemArray = r.ItemArray;
+                    foreach (string column in skip) copy[column] = DBNull.Value;
                     copy[d.KeyColumn] = newKey;
                     table.Rows.Add(copy);
                 }
