@@ -51,17 +51,23 @@ namespace AlroVo.Tests
 
         public DataRowView Master { get { return (DataRowView)Ui.MasterSource.Current; } }
 
-        /// <summary>Clicks a toolbar button of the bill board by its text.</summary>
+        /// <summary>Clicks a button of the board's toolbar (the host's navigator) by its text.</summary>
         public void Toolbar(string text)
         {
-            Get<xzBoardBill>("MainBoard").Tools.Items[text].PerformClick();
+            ((ToolStrip)Ui.MasterSource.Navigator).Items[text].PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>The rows of a verification board's detail list (0 above, 1 below).</summary>
+        public List<DataRowView> Detail(int index)
+        {
+            return ((BindingSource)Ui.MasterSource.DetailArg[index]).Cast<DataRowView>().ToList();
         }
 
         /// <summary>Sets or clears a sign bit of the current bill through the toolbar's 标记 menu.</summary>
         public void Sign(int bit)
         {
-            ((ToolStripDropDownButton)Get<xzBoardBill>("MainBoard").Tools.Items["标记"]).DropDownItems["标记" + bit].PerformClick();
+            ((ToolStripDropDownButton)((ToolStrip)Ui.MasterSource.Navigator).Items["标记"]).DropDownItems["标记" + bit].PerformClick();
         }
 
         /// <summary>The rows that pick dialogs will return: those holding any of these values.</summary>

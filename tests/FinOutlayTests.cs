@@ -49,8 +49,8 @@ namespace AlroVo.Tests
             using (var b = new Board("FinOutlay"))
             {
                 b.Toolbar("新增");
-                b.CellButton("gdDetail", 0, "ProjectCode", "041", "051");
-                Assert.Equal(new object[] { "041", "051" }, b.Rows("DetailSource").Select(r => r["ProjectCode"]));
+                b.CellButton("gdDetail", 0, "ProjectCode", "033", "035");
+                Assert.Equal(new object[] { "033", "035" }, b.Rows("DetailSource").Select(r => r["ProjectCode"]));
                 Assert.Equal(new object[] { 1, 2 }, b.Rows("DetailSource").Select(r => r["RowNo"]));
                 b.EditCell("gdDetail", 1, "SumMoney", "80");
                 Assert.Equal(80m, b.Rows("DetailSource")[1]["SumMoney"]);
@@ -75,7 +75,7 @@ namespace AlroVo.Tests
                 b.Type("xzTextBoxCalendar1", "2020-02-01");
                 b.Toolbar("保存");
                 Assert.Equal("第1行记录费用类型为空，请先填写！", b.Messages.Last());
-                b.CellButton("gdDetail", 0, "ProjectCode", "041");
+                b.CellButton("gdDetail", 0, "ProjectCode", "033");
                 b.Toolbar("保存");
                 Assert.Equal("第1行记录金额为零，请先填写！", b.Messages.Last());
                 b.EditCell("gdDetail", 0, "SumMoney", "60");

@@ -206,10 +206,18 @@ namespace XzzLibrary.Source
         public xzBoardVerification()
         {
             tools = Toolbar(Button("查询", () => MasterSource.ExerciseProperty.RefurbishAll()),
-                            Button("勾稽", () => MasterSource.Verify(true)));
+                            Button("勾稽", () => MasterSource.Verify(true)),
+                            Button("反勾稽", OpenUndo));
             Controls.Add(splitContainer1);
             Controls.Add(tools);
             MasterSource.Navigator = tools;
+        }
+
+        /// <summary>Opens the module of the undo board that VerificationModuleName names.</summary>
+        private void OpenUndo()
+        {
+            string module = SystemParam.Database.ModuleOfBoard(MasterSource.VerificationModuleName);
+            if (module != null) SystemParam.OpenModule?.Invoke(module);
         }
 
         /// <summary>A grid for the next detail list: the first above, the second below.</summary>
@@ -234,7 +242,7 @@ namespace XzzLibrary.Source
         public xzBoardDeal()
         {
             tools = Toolbar(Button("查询", () => MasterSource.ExerciseProperty.RefurbishAll()),
-                            Button("反勾稽", () => MasterSource.Verify(false)));
+                            Button("反勾稽", () => MasterSource.Verify(MasterSource.VerificationState)));
             Controls.Add(gdBrowse);
             Controls.Add(tools);
             gdBrowse.DataSource = MasterSource;

@@ -155,7 +155,7 @@ namespace XzzLibrary.Source
         {
             if (readOnly && inserting) { inserting = false; ApplyFilter(); }
             foreach (xzBindingSourceDetail d in DetailArg)
-                if (d.DisapleProperty.Grid != null && d.MasterSource == this) d.DisapleProperty.Grid.ReadOnly = readOnly;
+                if (d.DisapleProperty.Grid != null && d.KeyColumn != null) d.DisapleProperty.Grid.ReadOnly = readOnly;
             Editor?.SetReadOnly(readOnly, SourceModify == xzSourceModify.Insert);
         }
 

@@ -49,9 +49,20 @@ namespace XzzLibrary.Server
             return table;
         }
 
-        /// <summary>A copy of the table's rows that meet the filter; a server view (ServerView) reads its base table.</summary>
+        /// <summary>Queries the server computes from several tables, by name (each module's server registers its own).</summary>
+        public static readonly Dictionary<string, Func<Database, DataTable>> Queries = new Dictionary<string, Func<Database, DataTable>>();
+
+        /// <summary>A copy of the table's rows that meet the filter; a server view (ServerView) reads its base table, a query computes its rows.</summary>
         public DataTable Select(string name, string filter)
         {
+            Func<Database, DataTable> query;
+            if (Queries.TryGetValue(name, out query))
+            {
+                DataTable rows = query(this);
+                rows.TableName = name;
+                rows.DefaultView.RowFilter = filter;
+                return rows.DefaultView.ToTable(name);
+            }
             DataRow view = Data.Tables.Contains(name) ? null : Table("ServerView").Select(string.Format("Name = '{0}'", name.Replace("'", "''"))).FirstOrDefault();
             DataTable table = Table(view == null ? name : (string)view["BaseTable"]);
             string where = string.Join(" and ", new[] { view?["Filter"] as string, filter }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")"));
@@ -75,6 +86,12 @@ namespace XzzLibrary.Server
         {
             DataRow row = Table("Setting").Rows.Cast<DataRow>().FirstOrDefault(r => (string)r["Name"] == name);
             return row == null ? null : (string)row["Value"];
+        }
+
+        /// <summary>The first module shown on a board class, or null.</summary>
+        public string ModuleOfBoard(string boardClass)
+        {
+            return Table("Module").Select(string.Format("BoardClass = '{0}'", Convert.ToString(boardClass).Replace("'", "''"))).Select(r => (string)r["ModuleName"]).FirstOrDefault();
         }
 
         public IEnumerable<string> Modules() { return Table("Module").Rows.Cast<DataRow>().Select(r => (string)r["ModuleName"]); }

@@ -24,6 +24,10 @@ namespace XzzLibrary.Server
             Requests["uiProducePlanOtherCost"] = ProducePlanOtherCostServer.Request;
             Requests["uiProduceDealDictate"] = ProduceDealServer.DictateRequest;
             Requests["uiProduceDealCost"] = ProduceDealServer.CostRequest;
+            Verifications["uiFinOutlayAssign"] = FinServer.Assign;
+            Verifications["uiFinOutlayAssignUn"] = FinServer.Assign;
+            Database.Queries["Outlay"] = FinServer.OutlayQuery;
+            Database.Queries["Bill"] = FinServer.BillQuery;
         }
 
         public ServerSked(Database database, string module)

@@ -1,0 +1,100 @@
+// Stand-in for the maker's application server: the allocation of expense lines to production
+// orders (uiFinOutlayAssign) and its undo (uiFinOutlayAssignUn), computed from the server's data.
+// An allocation is recorded under its AssignNo: the order side in OutlayAssign, the expense side in
+// OutlayAssignSource.
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+
+namespace XzzLibrary.Server
+{
+    internal static class FinServer
+    {
+        /// <summary>Expense lines with a balance left to allocate; CurrMoney is pre-filled with it.</summary>
+        internal static DataTable OutlayQuery(Database db)
+        {
+            var rows = new DataTable();
+            foreach (string c in "BillNo,RowNo,ShopCode,ProjectCode,ProjectName".Split(',')) rows.Columns.Add(c, c == "RowNo" ? typeof(int) : typeof(string));
+            foreach (string c in "SumMoney,OutlayMoney,CurrMoney".Split(',')) rows.Columns.Add(c, typeof(decimal));
+            foreach (DataRow line in db.Table("FinOutlayDetail").Rows)
+            {
+                decimal balance = Money(line["SumMoney"]) - Money(line["OutlayMoney"]);
+                DataRow bill = db.Table("FinOutlay").Select(string.Format("BillNo = '{0}'", ProducePlanServer.Quote(line["BillNo"]))).Single();
+                if (balance > 0) rows.Rows.Add(line["BillNo"], line["RowNo"], bill["ShopCode"], line["ProjectCode"], line["ProjectName"], line["SumMoney"], Money(line["OutlayMoney"]), balance);
+            }
+            return rows;
+        }
+
+        /// <summary>The cost rows of open planting orders, with the order's planned, cumulative (Σ added) and average (mean in the ground) acreage.</summary>
+        internal static DataTable BillQuery(Database db)
+        {
+            var rows = new DataTable();
+            foreach (string c in "BillNo,ShopCode,CostItem,CostItemName".Split(',')) rows.Columns.Add(c);
+            foreach (string c in "AreaNumber,AreaTotal,AreaAvg,CurrMoney".Split(',')) rows.Columns.Add(c, typeof(decimal));
+            foreach (DataRow order in db.Table("ProducePlan").Select("PlanKind in ('Dictate', 'Initial') and ProductState = '未完成'"))
+            {
+                DataRow[] registers = db.Table("PlantRegister").Select(string.Format("BillNo = '{0}'", ProducePlanServer.Quote(order["BillNo"])));
+                decimal total = registers.Sum(r => Money(r["AreaAdd"]));
+                decimal average = registers.Length == 0 ? 0m : registers.Average(r => Money(r["AreaNow"]));
+                foreach (DataRow cost in db.Table("ProducePlanCost").Select(string.Format("BillNo = '{0}'", ProducePlanServer.Quote(order["BillNo"]))))
+                    rows.Rows.Add(order["BillNo"], order["ShopCode"], cost["CostItem"], cost["CostItemName"], Money(order["AreaNumber"]), total, average, 0m);
+            }
+            return rows;
+        }
+
+        /// <summary>True: each expense line's CurrMoney is added to its OutlayMoney and each order row's CurrMoney becomes pending cost (ImputMoeny).
+        /// False: the allocations of the rows sent are taken back whole.</summary>
+        internal static void Assign(ServerSked server, Hashtable tables, bool state)
+        {
+            Database db = server.Database;
+            DataTable orders = db.Table("OutlayAssign"), sources = db.Table("OutlayAssignSource");
+            if (state)
+            {
+                string assignNo = db.NextBillNo("OutlayAssign", "AssignNo", "yyMMdd???", DateTime.Now);
+                foreach (DataRow row in ((DataTable)tables["Outlay"]).Rows.Cast<DataRow>().Where(r => Money(r["CurrMoney"]) != 0))
+                {
+                    Line(db, row["BillNo"], row["RowNo"])["OutlayMoney"] = Money(Line(db, row["BillNo"], row["RowNo"])["OutlayMoney"]) + Money(row["CurrMoney"]);
+                    sources.Rows.Add(assignNo, row["BillNo"], row["RowNo"], row["CurrMoney"]);
+                }
+                foreach (DataRow row in ((DataTable)tables["Bill"]).Rows.Cast<DataRow>().Where(r => Money(r["CurrMoney"]) != 0))
+                {
+                    Cost(db, row["BillNo"], row["CostItem"])["ImputMoeny"] = Money(Cost(db, row["BillNo"], row["CostItem"])["ImputMoeny"]) + Money(row["CurrMoney"]);
+                    orders.Rows.Add(assignNo, row["ShopCode"], row["CostItem"], row["BillNo"], row["CurrMoney"]);
+                }
+            }
+            else
+            {
+                foreach (object assignNo in ((DataTable)tables["OutlayAssign"]).Rows.Cast<DataRow>().Select(r => r["AssignNo"]).Distinct().ToList())
+                {
+                    string filter = string.Format("AssignNo = '{0}'", ProducePlanServer.Quote(assignNo));
+                    foreach (DataRow row in sources.Select(filter))
+                    {
+                        DataRow line = Line(db, row["BillNo"], row["RowNo"]);
+                        line["OutlayMoney"] = Money(line["OutlayMoney"]) - Money(row["Money"]);
+                        sources.Rows.Remove(row);
+                    }
+                    foreach (DataRow row in orders.Select(filter))
+                    {
+                        DataRow cost = Cost(db, row["OrderBillNo"], row["CostItem"]);
+                        cost["ImputMoeny"] = Money(cost["ImputMoeny"]) - Money(row["Money"]);
+                        orders.Rows.Remove(row);
+                    }
+                }
+            }
+            db.Data.AcceptChanges();
+        }
+
+        private static DataRow Line(Database db, object billNo, object rowNo)
+        {
+            return db.Table("FinOutlayDetail").Select(string.Format("BillNo = '{0}' and RowNo = {1}", ProducePlanServer.Quote(billNo), Convert.ToInt32(rowNo))).Single();
+        }
+
+        private static DataRow Cost(Database db, object billNo, object costItem)
+        {
+            return db.Table("ProducePlanCost").Select(string.Format("BillNo = '{0}' and CostItem = '{1}'", ProducePlanServer.Quote(billNo), ProducePlanServer.Quote(costItem))).First();
+        }
+
+        internal static decimal Money(object value) { return XzzLibrary.Source.xzSqlAnalysis.getValue(value); }
+    }
+}
