@@ -187,6 +187,7 @@ namespace AlroVo
             this.btnExec.Size = new Size(0x41, 0x17);
             this.btnExec.TabIndex = 7;
             this.btnExec.Text = "确定";
+            this.btnExec.DialogResult = DialogResult.OK;
             this.btnExec.UseVisualStyleBackColor = true;
             this.tbxBillNo.AutoReadOnly = xzAutoReadOnly.StatusOrPostBill;
             this.tbxBillNo.BackColor = Color.Transparent;

@@ -29,6 +29,7 @@ namespace AlroVo
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
+            this.MasterSource.VerificationEvent += new XzzLibrary.Source.xzSourceVerificationEventHandler(this.MasterSource_VerificationEvent);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		}
 		#endregion

@@ -124,6 +124,20 @@ namespace AlroVo
 		//====================================================================================
 		public xzBindingSourceDetail DetailSourceUp = new xzBindingSourceDetail();
 		public xzBindingSourceDetail DetailSourceDown = new xzBindingSourceDetail();
+
+		/// <summary>
+		/// The host binds DetailSourceUp and DetailSourceDown to the upper ("OutlayBill") and lower
+		/// ("StorStockIn") lists; moving in either list and editing the amounts keep the shop filter
+		/// and the amount left up to date.
+		/// </summary>
+		public override void initial()
+		{
+			base.initial();
+			DetailSourceUp.PositionChanged += new EventHandler(DetailSourceUp_PositionChanged);
+			DetailSourceDown.PositionChanged += new EventHandler(DetailSourceDown_PositionChanged);
+			DetailSourceUp.DisapleProperty.Grid.CellValueChanged += new DataGridViewCellEventHandler(GridUp_CellValueChanged);
+			DetailSourceDown.DisapleProperty.Grid.CellValueChanged += new DataGridViewCellEventHandler(GridDown_CellValueChanged);
+		}
 		//====================================================================================
 		#region 勾稽参数
 		private Hashtable htVerify = new Hashtable();

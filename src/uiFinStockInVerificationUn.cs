@@ -34,10 +34,10 @@ namespace AlroVo
             // 
             this.MasterSource.VerificationEvent += new XzzLibrary.Source.xzSourceVerificationEventHandler(this.MasterSource_VerificationEvent);
             // 
-            // uiProductSaleOutVerificationUn
+            // uiFinStockInVerificationUn
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.Name = "uiProductSaleOutVerificationUn";
+            this.Name = "uiFinStockInVerificationUn";
             ((System.ComponentModel.ISupportInitialize)(this.MasterSource)).EndInit();
             this.ResumeLayout(false);
 

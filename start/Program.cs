@@ -19,11 +19,18 @@ namespace AlroVo.Start
             Database db = Host.LoadDatabase();
             if (args.Length == 0)
             {
-                Console.WriteLine("AlroVo.Start.exe <module>; modules:");
+                Console.WriteLine("AlroVo.Start.exe <module> (or fmVerificationCost); modules:");
                 foreach (string module in db.Modules()) Console.WriteLine("  " + module);
                 return 0;
             }
             Application.EnableVisualStyles();
+            if (args[0] == "fmVerificationCost")
+            {
+                // The allocation rule dialog on its own: the rule chosen is printed when it closes as OK.
+                using (var dialog = new fmVerificationCost())
+                    if (dialog.ShowDialog() == DialogResult.OK) Console.WriteLine(dialog.VerificationSort);
+                return 0;
+            }
             Application.Run(Host.Open(db, args[0]));
             return 0;
         }

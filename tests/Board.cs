@@ -124,6 +124,13 @@ namespace AlroVo.Tests
             Get<xzBoundBox>(textBox).EditText = text;
         }
 
+        /// <summary>A grid of the board's by its field name, or the grid of a detail source field.</summary>
+        private DataGridView Grid(string field)
+        {
+            object member = Get<object>(field);
+            return member as DataGridView ?? ((xzBindingSourceBase)member).DisapleProperty.Grid;
+        }
+
         /// <summary>Presses a grid cell's lookup button, picking the list rows holding the values.</summary>
         public void CellButton(string grid, int row, string column, params string[] values)
         {
@@ -135,7 +142,7 @@ namespace AlroVo.Tests
         /// <summary>Types a value into a grid cell and leaves it.</summary>
         public void EditCell(string grid, int row, string column, string text)
         {
-            var g = Get<xzGrid>(grid);
+            var g = Grid(grid);
             g.CurrentCell = g[column, row];
             Assert(g.BeginEdit(true), "cell not editable: " + column);
             g.EditingControl.Text = text;

@@ -75,7 +75,12 @@ namespace XzzLibrary.Source
             foreach (xzBindingSourceDetail d in DetailArg)
             {
                 if (d.TableName == null) continue;
-                if (!Data.Tables.Contains(d.TableName)) Data.Tables.Add(Server.GetDataTable(d.TableName, null));
+                if (!Data.Tables.Contains(d.TableName))
+                {
+                    DataTable rows = Server.Database.Select(d.QueryName ?? d.TableName, null);
+                    rows.TableName = d.TableName;
+                    Data.Tables.Add(rows);
+                }
                 d.DataSource = Data.Tables[d.TableName].DefaultView;
             }
             foreach (xzBindingSourceDetail d in DetailArg)
@@ -88,6 +93,7 @@ namespace XzzLibrary.Source
             if (TableName != null) DataSource = Data.Tables[TableName].DefaultView;
             ApplyFilter();
             foreach (xzBindingSourceDetail d in DetailArg) d.ApplyFilter();
+            foreach (xzBindingSourceDetail d in DetailArg) d.RaisePositionChanged();
             GetDetailEvent?.Invoke(this, new xzSourceGetDetailEventArgs());
             // Raised once the lists are loaded; isExec = false keeps the first row current.
             var refurbish = new xzSourceRefurbishEventArgs();

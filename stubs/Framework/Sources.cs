@@ -91,6 +91,18 @@ namespace XzzLibrary.Source
         }
 
         internal virtual void ApplyFilter() { Filter = FilterProperty.Combine(BaseFilter); }
+
+        /// <summary>Tells the board that the current row is a new one (after the list was loaded).</summary>
+        internal void RaisePositionChanged() { OnPositionChanged(EventArgs.Empty); }
+
+        /// <summary>A position change that comes while the grid still shows the old list is raised once the grid has caught up.</summary>
+        protected override void OnPositionChanged(EventArgs e)
+        {
+            DataGridView grid = DisapleProperty.Grid;
+            if (grid != null && grid.IsHandleCreated && grid.RowCount != Count)
+                grid.BeginInvoke(new Action(() => base.OnPositionChanged(e)));
+            else base.OnPositionChanged(e);
+        }
         protected virtual string BaseFilter { get { return null; } }
 
         internal virtual bool DoInsert()
@@ -120,6 +132,8 @@ namespace XzzLibrary.Source
         public xzTableParam TableParam { get; } = new xzTableParam();
         /// <summary>The detail whose rows this one's rows belong to (DetailKeyColumn = its MasterKeyColumn), and their relation's name.</summary>
         public xzBindingSourceDetail ParentSource { get; set; }
+        /// <summary>The server table, view or query the rows come from, when it is not TableName.</summary>
+        public string QueryName { get; set; }
         public string RelationName { get; set; }
 
         /// <summary>The rows of the master's current bill.</summary>

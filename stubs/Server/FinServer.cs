@@ -1,7 +1,8 @@
-// Stand-in for the maker's application server: the allocation of expense lines to production
-// orders (uiFinOutlayAssign) and its undo (uiFinOutlayAssignUn), computed from the server's data.
-// An allocation is recorded under its AssignNo: the order side in OutlayAssign, the expense side in
-// OutlayAssignSource.
+// Stand-in for the maker's application server: the finance boards' verifications, computed from the
+// server's data. Expenses allocated to production orders (uiFinOutlayAssign, undone by
+// uiFinOutlayAssignUn) are recorded under an AssignNo in OutlayAssign (order side) and
+// OutlayAssignSource (expense side); expenses spread over stock-in rows (uiFinStockInVerification,
+// undone by uiFinStockInVerificationUn) in StockInAssign; invoices and bills are linked by their numbers.
 using System;
 using System.Collections;
 using System.Data;
@@ -83,6 +84,87 @@ namespace XzzLibrary.Server
                 }
             }
             db.Data.AcceptChanges();
+        }
+
+        /// <summary>Reconciliation: links the invoice with the bill (true) or unlinks them (false).</summary>
+        internal static void Reconcile(ServerSked server, Hashtable tables, bool state)
+        {
+            var invoice = tables["Invoice"] as DataTable;
+            var bill = tables["Bill"] as DataTable;
+            if (invoice == null || bill == null || invoice.Rows.Count != 1 || bill.Rows.Count != 1)
+                throw new InvalidOperationException("勾稽需要发票和单据各一笔！");
+            Database db = server.Database;
+            object invoiceNo = invoice.Rows[0]["BillNo"], billNo = bill.Rows[0]["BillNo"];
+            Row(db, "Invoice", "BillNo", invoiceNo)["VerificationBill"] = state ? billNo : DBNull.Value;
+            Row(db, "PurchaseBill", "BillNo", billNo)["InvoiceNo"] = state ? invoiceNo : DBNull.Value;
+            db.Data.AcceptChanges();
+        }
+
+        /// <summary>Stock-in rows with each row's share of its shop's number and money (percent) and no amount yet.</summary>
+        internal static DataTable StockInQuery(Database db)
+        {
+            DataTable rows = db.Select("StorStockIn", null);
+            rows.Columns.Add("NumberRate", typeof(decimal));
+            rows.Columns.Add("SumMoneyRate", typeof(decimal));
+            rows.Columns.Add("TempMoney", typeof(decimal));
+            foreach (DataRow row in rows.Rows)
+            {
+                DataRow[] shop = rows.Select(string.Format("ShopCode = '{0}'", ProducePlanServer.Quote(row["ShopCode"])));
+                row["NumberRate"] = Money(row["Number"]) / shop.Sum(r => Money(r["Number"])) * 100;
+                row["SumMoneyRate"] = Money(row["SumMoney"]) / shop.Sum(r => Money(r["SumMoney"])) * 100;
+                row["TempMoney"] = 0m;
+            }
+            return rows;
+        }
+
+        /// <summary>True: each stock-in row's TempMoney is added to its cost and each expense bill's CurrMoney marked allocated;
+        /// the other entries (ShopCount, LoginInfo) are not tables. False: the allocations of the rows sent are taken back whole.</summary>
+        internal static void StockIn(ServerSked server, Hashtable tables, bool state)
+        {
+            Database db = server.Database;
+            DataTable records = db.Table("StockInAssign");
+            if (state)
+            {
+                string assignNo = db.NextBillNo("StockInAssign", "AssignNo", "yyMMdd???", DateTime.Now);
+                foreach (DataRow row in ((DataTable)tables["OutlayBill"]).Rows.Cast<DataRow>().Where(r => Money(r["CurrMoney"]) != 0))
+                {
+                    Allocate(db, "OutlayBill", row["BillNo"], null, Money(row["CurrMoney"]));
+                    records.Rows.Add(assignNo, "OutlayBill", row["ShopCode"], row["BillNo"], null, row["CurrMoney"]);
+                }
+                foreach (DataRow row in ((DataTable)tables["StorStockIn"]).Rows.Cast<DataRow>().Where(r => Money(r["TempMoney"]) != 0))
+                {
+                    Allocate(db, "StorStockIn", row["BillNo"], row["RowNo"], Money(row["TempMoney"]));
+                    records.Rows.Add(assignNo, "StorStockIn", row["ShopCode"], row["BillNo"], row["RowNo"], row["TempMoney"]);
+                }
+            }
+            else
+            {
+                foreach (object assignNo in ((DataTable)tables["StockInAssign"]).Rows.Cast<DataRow>().Select(r => r["AssignNo"]).Distinct().ToList())
+                    foreach (DataRow record in records.Select(string.Format("AssignNo = '{0}'", ProducePlanServer.Quote(assignNo))))
+                    {
+                        Allocate(db, (string)record["Kind"], record["BillNo"], record["RowNo"], -Money(record["Money"]));
+                        records.Rows.Remove(record);
+                    }
+            }
+            db.Data.AcceptChanges();
+        }
+
+        /// <summary>An expense bill's amount moves from CurrMoney (left) to AssignMoney; a stock-in row's cost grows.</summary>
+        private static void Allocate(Database db, string table, object billNo, object rowNo, decimal money)
+        {
+            DataRow row = table == "OutlayBill" ? Row(db, table, "BillNo", billNo)
+                : db.Table(table).Select(string.Format("BillNo = '{0}' and RowNo = {1}", ProducePlanServer.Quote(billNo), Convert.ToInt32(rowNo))).Single();
+            if (table == "OutlayBill")
+            {
+                row["CurrMoney"] = Money(row["CurrMoney"]) - money;
+                row["AssignMoney"] = Money(row["AssignMoney"]) + money;
+            }
+            else row["CostMoney"] = Money(row["CostMoney"]) + money;
+        }
+
+        private static DataRow Row(Database db, string table, string key, object value)
+        {
+            return db.Table(table).Select(string.Format("{0} = '{1}'", key, ProducePlanServer.Quote(value))).Single();
         }
 
         private static DataRow Line(Database db, object billNo, object rowNo)

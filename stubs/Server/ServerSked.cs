@@ -26,8 +26,12 @@ namespace XzzLibrary.Server
             Requests["uiProduceDealCost"] = ProduceDealServer.CostRequest;
             Verifications["uiFinOutlayAssign"] = FinServer.Assign;
             Verifications["uiFinOutlayAssignUn"] = FinServer.Assign;
-            Database.Queries["Outlay"] = FinServer.OutlayQuery;
-            Database.Queries["Bill"] = FinServer.BillQuery;
+            Verifications["uiFinOutlayVerification"] = FinServer.Reconcile;
+            Verifications["uiFinStockInVerification"] = FinServer.StockIn;
+            Verifications["uiFinStockInVerificationUn"] = FinServer.StockIn;
+            Database.Queries["OutlayLine"] = FinServer.OutlayQuery;
+            Database.Queries["OrderCost"] = FinServer.BillQuery;
+            Database.Queries["StockInRows"] = FinServer.StockInQuery;
         }
 
         public ServerSked(Database database, string module)
