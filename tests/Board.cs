@@ -139,6 +139,13 @@ namespace AlroVo.Tests
             g.PerformCellButton(row, g.Columns[column].Index, xzTextBoxSelectStyle.Option);
         }
 
+        /// <summary>Clears a grid cell's lookup (the Delete key on it).</summary>
+        public void ClearCell(string grid, int row, string column)
+        {
+            var g = Get<xzGrid>(grid);
+            g.PerformCellButton(row, g.Columns[column].Index, xzTextBoxSelectStyle.Clear);
+        }
+
         /// <summary>Types a value into a grid cell and leaves it.</summary>
         public void EditCell(string grid, int row, string column, string text)
         {

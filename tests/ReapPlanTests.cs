@@ -64,6 +64,14 @@ namespace AlroVo.Tests
                 b.EditCell("gdList", 0, "AgioMoney", "10");
                 Assert.Equal(20m, allocation["AgioRate"]);
                 Assert.Equal(1, allocation["DetailNo"]);
+
+                b.RowMenu("gdList", 0, "删除全部行");
+                Assert.Single(b.Rows("ListSource"));
+                b.ClearCell("gdList", 0, "CopartnerName");
+                Assert.Equal(System.DBNull.Value, allocation["Copartner"]);
+                Assert.Equal("261203001", b.Rows("DetailSource")[0]["SrcBillNo"]);
+                b.ClearCell("gdDetail", 0, "CurUnitName");
+                Assert.Equal(System.DBNull.Value, b.Rows("DetailSource")[0]["CurUnitRate"]);
             }
         }
 
