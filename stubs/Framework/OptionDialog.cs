@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace XzzLibrary.Source
@@ -12,7 +13,8 @@ namespace XzzLibrary.Source
     public class xzAssembleDeal
     {
         public xzModuleNodeMode NodeMode { get; set; }
-        /// <summary>The sort code that the list is narrowed to (HYOptionParam sets it).</summary>
+        /// <summary>The list is narrowed to the rows whose SortColumn holds SortCode (HYOptionParam sets them).</summary>
+        public string SortColumn { get; set; }
         public string SortCode { get; set; }
     }
 
@@ -92,13 +94,15 @@ namespace XzzLibrary.Source
             AfterSelect?.Invoke(this, new xzTreeViewEventArgs(new TreeViewEventArgs(node, TreeViewAction.ByMouse)));
         }
 
-        /// <summary>The list's rows that pass the tree and other filters.</summary>
+        /// <summary>The list's rows that pass the tree and other filters and the assemble sort.</summary>
         public DataView ListView()
         {
             DataView source = LookSource.DataSource as DataView ?? (LookSource.DataSource as DataTable)?.DefaultView;
             if (source == null) return null;
             var view = new DataView(source.Table, source.RowFilter, source.Sort, DataViewRowState.CurrentRows);
-            view.RowFilter = LookSource.FilterProperty.Combine(source.RowFilter);
+            string sort = AssembleDeal.SortColumn != null && !string.IsNullOrEmpty(AssembleDeal.SortCode) && view.Table.Columns.Contains(AssembleDeal.SortColumn)
+                ? string.Format("{0} = '{1}'", AssembleDeal.SortColumn, AssembleDeal.SortCode.Replace("'", "''")) : null;
+            view.RowFilter = LookSource.FilterProperty.Combine(string.Join(" and ", new[] { source.RowFilter, sort }.Where(f => !string.IsNullOrEmpty(f))));
             return view;
         }
 

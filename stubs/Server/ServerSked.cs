@@ -87,7 +87,6 @@ namespace XzzLibrary.Server
                 if (d.TableName != null) Database.DeleteRows(d.TableName, d.KeyColumn, key);
         }
 
-        public DataTable GetDataTable(string tableName) { return Database.Select(tableName, null); }
         public string NextBillNo(string table, string key, string style, DateTime time) { return Database.NextBillNo(table, key, style, time); }
 
         /// <summary>The logged actions on a bill of the module.</summary>

@@ -97,9 +97,16 @@ namespace hy001Common
     public static class HYOptionParam
     {
         /// <summary>Narrows a partner lookup to a partner sort.</summary>
-        public static void SetBuyerParam(xzAssembleDeal assembleDeal, string sortCode) { if (assembleDeal != null) assembleDeal.SortCode = sortCode; }
+        public static void SetBuyerParam(xzAssembleDeal assembleDeal, string sortCode) { Set(assembleDeal, "CopartnerSort", sortCode); }
         /// <summary>Narrows a product lookup to a product sort.</summary>
-        public static void SetProductParam(xzAssembleDeal assembleDeal, string sortCode) { if (assembleDeal != null) assembleDeal.SortCode = sortCode; }
+        public static void SetProductParam(xzAssembleDeal assembleDeal, string sortCode) { Set(assembleDeal, "ProductSortCode", sortCode); }
+
+        private static void Set(xzAssembleDeal assembleDeal, string column, string sortCode)
+        {
+            if (assembleDeal == null) return;
+            assembleDeal.SortColumn = column;
+            assembleDeal.SortCode = sortCode;
+        }
     }
 
     public static class HYUIParam
