@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -30,6 +31,9 @@ namespace XzzLibrary.Source
             xzModuleSetup.CreateColumns(this);
             SetStatusInfo(StatusLabel);
             MasterSource.InitialPage(xzEventOrder.Before);
+            // Strips the board adds dock above its list: the list that fills the board is laid out last
+            // (a bill board keeps its order, since its bill panel floats in front of it).
+            foreach (Control c in Controls.Cast<Control>().Where(c => c.Dock == DockStyle.Fill && !(c is xzBoardBill)).ToList()) Controls.SetChildIndex(c, 0);
         }
 
         /// <summary>The host opens the board on data handed by another board.</summary>

@@ -65,7 +65,7 @@ namespace XzzLibrary.Source
         internal override void DoRefurbish(bool all)
         {
             if (Server == null) return;
-            object key = (Current as DataRowView)?[KeyColumn];
+            object key = CurrentRow?[KeyColumn];
             Data = new DataSet();
             string filter = ModuleFilter;
             // A module query with arguments ({0} ...) takes them from the user's filter; without them it lists nothing.
