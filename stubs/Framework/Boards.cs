@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace XzzLibrary.Source

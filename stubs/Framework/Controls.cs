@@ -249,6 +249,15 @@ namespace XzzLibrary.Source
             CellButtonEvent?.Invoke(this, new xzCellButtonEventArgs(Columns[columnIndex], style));
         }
 
+        /// <summary>The status line the board hands the grid shows how many rows it lists.</summary>
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e) { base.OnRowsAdded(e); ShowCount(); }
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e) { base.OnRowsRemoved(e); ShowCount(); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); ShowCount(); }
+        private void ShowCount()
+        {
+            if (Aggregate.StatusInfo != null) Aggregate.StatusInfo.Text = string.Format("{0}: {1} 条记录", Name, RowCount);
+        }
+
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
             base.OnCellContentClick(e);
