@@ -142,6 +142,15 @@ namespace AlroVo.Tests
                 Assert.Single(b.Rows("DetailSource"));
                 Assert.Equal(DataRowState.Added, b.Rows("DetailSource")[0].Row.RowState);
                 Assert.Empty(b.Messages);
+
+                // On a source bill the cost items are the finance subjects, narrowed by their category tree.
+                b.CellButton("gdDetail", 0, "ProjectCode", "051");
+                Assert.Equal(new[] { "041", "042", "051" }, Offered(b));
+                xzOptionDialogGride project = b.Get<xzOptionDialogGride>("dlgProject");
+                project.SelectTreeNode(project.TreeNodes().Single());
+                b.CellButton("gdDetail", 0, "ProjectCode", "042");
+                Assert.Equal(new[] { "041", "042" }, Offered(b));
+                Assert.Equal("042", b.Rows("DetailSource")[0]["ProjectCode"]);
             }
         }
     }
