@@ -420,8 +420,9 @@ namespace AlroVo
                 #region # 编码检查
                 Hashtable xhtItemTable = new Hashtable();
                 xhtItemTable.Add(0, drvCurrent["TheCode"]);
-                // Mode 1 asks the server whether this code already exists, and element 0 of the
-                // result is cast straight to bool, so the server must return a bool there.
+                // For a new item, mode 1 asks the server whether this code already exists (an edited
+                // item keeps its stored code), and element 0 of the result is cast straight to bool,
+                // so the server must return a bool there.
                 bool isExist = drvCurrent.Row.RowState == DataRowState.Added && (bool)(ServerSked as IServerSkedUserExecEx).getUserHashtable(xhtItemTable, 1, SystemParam.RemotingParam)[0];
                 if (isExist)
                 {
