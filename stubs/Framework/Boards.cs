@@ -27,7 +27,6 @@ namespace XzzLibrary.Source
             MasterSource.PopedomNode = SystemParam?.PopedomNode(ModuleName);
             xzModuleSetup.Apply(this);
             MasterSource.ExerciseProperty.RefurbishAll();
-            xzModuleSetup.CreateColumns(this);
             SetStatusInfo(StatusLabel);
             MasterSource.InitialPage(xzEventOrder.Before);
             // Strips the board adds dock above its list: the list that fills the board is laid out last
@@ -249,6 +248,7 @@ namespace XzzLibrary.Source
             Controls.Add(gdBrowse);
             Controls.Add(tools);
             gdBrowse.DataSource = MasterSource;
+            MasterSource.DisapleProperty.Grid = gdBrowse;
             MasterSource.Navigator = tools;
         }
 

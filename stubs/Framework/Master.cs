@@ -91,6 +91,8 @@ namespace XzzLibrary.Source
                         new[] { child.Columns[d.KeyColumn], child.Columns[d.DetailKeyColumn] }, false);
                 }
             if (TableName != null) DataSource = Data.Tables[TableName].DefaultView;
+            xzModuleSetup.CreateColumns(this);
+            foreach (xzBindingSourceDetail d in DetailArg) xzModuleSetup.CreateColumns(d);
             ApplyFilter();
             foreach (xzBindingSourceDetail d in DetailArg) d.ApplyFilter();
             foreach (xzBindingSourceDetail d in DetailArg) d.RaisePositionChanged();
