@@ -128,13 +128,13 @@ namespace AlroVo
 		/// <summary>
 		/// The host binds DetailSourceUp and DetailSourceDown to the upper ("OutlayBill") and lower
 		/// ("StorStockIn") lists; moving in either list and editing the amounts keep the shop filter
-		/// and the amount left up to date.
+		/// and the amount left up to date; the lists are narrowed from their first load on.
 		/// </summary>
 		public override void initial()
 		{
-			base.initial();
 			DetailSourceUp.PositionChanged += new EventHandler(DetailSourceUp_PositionChanged);
 			DetailSourceDown.PositionChanged += new EventHandler(DetailSourceDown_PositionChanged);
+			base.initial();
 			DetailSourceUp.DisapleProperty.Grid.CellValueChanged += new DataGridViewCellEventHandler(GridUp_CellValueChanged);
 			DetailSourceDown.DisapleProperty.Grid.CellValueChanged += new DataGridViewCellEventHandler(GridDown_CellValueChanged);
 		}

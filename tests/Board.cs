@@ -139,6 +139,15 @@ namespace AlroVo.Tests
             g.PerformCellButton(row, g.Columns[column].Index, xzTextBoxSelectStyle.Option);
         }
 
+        /// <summary>Presses the mouse on a grid cell, as a user's click does.</summary>
+        public static void MouseDown(DataGridView grid, int row, int column)
+        {
+            var cell = grid.GetCellDisplayRectangle(column, row, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+            Application.DoEvents();
+        }
+
         /// <summary>Clears a grid cell's lookup (the Delete key on it).</summary>
         public void ClearCell(string grid, int row, string column)
         {

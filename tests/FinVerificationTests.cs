@@ -62,6 +62,22 @@ namespace AlroVo.Tests
         }
 
         [Fact]
+        public void AClickInTheLowerListNarrowsTheUpperToThatRowsShopFromTheFirstClickOn()
+        {
+            Database db = Host.LoadDatabase();
+            db.Table("StorStockIn").Rows.Add("RK002", 1, "S02", "P001", 100m, 800m, 0m);
+            using (var b = new Board("FinStockInVerification", db))
+            {
+                Assert.Equal(new[] { "S01", "S01" }, b.Detail(1).Select(r => r["ShopCode"]));
+                Board.MouseDown(b.Get<xzBindingSourceDetail>("DetailSourceDown").DisapleProperty.Grid, 1, 0);
+                Assert.Equal(1, b.Get<xzBindingSourceDetail>("DetailSourceDown").Position);
+                Assert.Equal(new[] { "S01" }, b.Detail(0).Select(r => r["ShopCode"]));
+                b.EditCell("DetailSourceDown", 1, "TempMoney", "700");
+                Assert.Equal("可分配金额:300", b.Get<ToolStripLabel>("tstlLeaveMoney").Text);
+            }
+        }
+
+        [Fact]
         public void SubmitNeedsNothingLeftAndOneShopThenStoresTheAllocationWhichTheUndoBoardTakesBack()
         {
             Database db = Host.LoadDatabase();
