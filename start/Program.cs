@@ -19,7 +19,7 @@ namespace AlroVo.Start
             Database db = Host.LoadDatabase();
             if (args.Length == 0)
             {
-                Console.WriteLine("AlroVo.Start.exe <module> (or fmVerificationCost); modules:");
+                Console.WriteLine("AlroVo.Start.exe <module> [user] (or fmVerificationCost); modules:");
                 foreach (string module in db.Modules()) Console.WriteLine("  " + module);
                 return 0;
             }
@@ -31,7 +31,7 @@ namespace AlroVo.Start
                     if (dialog.ShowDialog() == DialogResult.OK) Console.WriteLine(dialog.VerificationSort);
                 return 0;
             }
-            Application.Run(Host.Open(db, args[0]));
+            Application.Run(Host.Open(db, args[0], args.Length > 1 ? args[1] : null));
             return 0;
         }
     }
@@ -43,8 +43,9 @@ namespace AlroVo.Start
             return Database.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database.xml"));
         }
 
-        /// <summary>A window with the module's board, started as the host starts it; the board is the window's Tag.</summary>
-        public static Form Open(Database db, string module)
+        /// <summary>A window with the module's board, started as the host starts it for the user (the LoginUser setting
+        /// when none is given); the board is the window's Tag.</summary>
+        public static Form Open(Database db, string module, string user = null)
         {
             DataRow definition = db.Module(module);
             // The project's boards, or a stand-in for a module of the host's own.
@@ -52,8 +53,9 @@ namespace AlroVo.Start
                 ?? typeof(xzUIBoardBase).Assembly.GetType("XzzLibrary.Source." + definition["BoardClass"], true);
             var board = (xzUIBoardBase)Activator.CreateInstance(boardType);
             var server = new ServerSked(db, module);
-            xzLoginInfo login = db.Login(db.Setting("LoginUser"));
-            board.SystemParam = new xzSystemParam(db, login, server) { OpenModule = m => Show(db, m) };
+            xzLoginInfo login = db.Login(user ?? db.Setting("LoginUser"));
+            if (login == null) throw new InvalidOperationException("没有用户 " + user);
+            board.SystemParam = new xzSystemParam(db, login, server) { OpenModule = m => Show(db, m, login.LoginUser) };
             if (definition["BoardMode"] is string)
                 boardType.GetProperty("ProduceBoard").SetValue(board, Enum.Parse(boardType.GetProperty("ProduceBoard").PropertyType, (string)definition["BoardMode"]));
             board.ServerSked = server;
@@ -69,9 +71,9 @@ namespace AlroVo.Start
             return form;
         }
 
-        private static xzUIBoardBase Show(Database db, string module)
+        private static xzUIBoardBase Show(Database db, string module, string user)
         {
-            Form form = Open(db, module);
+            Form form = Open(db, module, user);
             form.Show();
             return (xzUIBoardBase)form.Tag;
         }

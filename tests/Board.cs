@@ -26,14 +26,14 @@ namespace AlroVo.Tests
         public DataView Offered;
         public string Login;
 
-        public Board(string module, Database db = null)
+        public Board(string module, Database db = null, string user = null)
         {
             Db = db ?? Host.LoadDatabase();
             xzModal.MessageShown = Messages.Add;
             xzModal.QuestionAnswer = q => { Questions.Add(q); return Answer; };
             xzModal.PickAnswer = (dialog, view) => { Offered = view; return view.Cast<DataRowView>().Where(r => picks.Any(p => r.Row.ItemArray.Contains(p))).ToList(); };
             xzModal.LoginAnswer = prompt => Login;
-            Form = Host.Open(Db, module);
+            Form = Host.Open(Db, module, user);
             Form.Show();
             Application.DoEvents();
             Ui = (xzUIBoardBase)Form.Tag;

@@ -155,7 +155,7 @@ namespace AlroVo.Tests
                 b.Toolbar("复制");
                 Assert.NotEqual("261205001", b.Master["BillNo"]);
                 Assert.Equal(System.DBNull.Value, b.Master["FlowChart"]);
-                Assert.Equal(System.DBNull.Value, b.Master["UseState"]);
+                Assert.Equal(0, b.Master["UseState"]);
                 b.Click("btnHistory");
                 Assert.NotNull(b.Get<System.Windows.Forms.TabControl>("tabContral").TabPages["History"]);
             }

@@ -40,6 +40,16 @@ namespace AlroVo.Tests
                 Assert.Equal("当前勾稽操作执行成功！", b.Messages.Last());
                 Assert.Equal("CG001", b.Db.Table("Invoice").Select("BillNo = 'FP002'")[0]["VerificationBill"]);
                 Assert.Equal("FP002", b.Db.Table("PurchaseBill").Select("BillNo = 'CG001'")[0]["InvoiceNo"]);
+
+                // The lists still show both: reconciling either again is refused and changes nothing.
+                Select(b, 0, 1); Select(b, 1, 1);
+                b.Toolbar("勾稽");
+                Assert.Equal("发票[FP002]已经勾稽，不能再次勾稽！", b.Messages.Last());
+                Select(b, 0, 0); Select(b, 1, 0);
+                b.Toolbar("勾稽");
+                Assert.Equal("单据[CG001]已经勾稽，不能再次勾稽！", b.Messages.Last());
+                Assert.Equal(System.DBNull.Value, b.Db.Table("Invoice").Select("BillNo = 'FP001'")[0]["VerificationBill"]);
+                Assert.Equal(System.DBNull.Value, b.Db.Table("PurchaseBill").Select("BillNo = 'CG002'")[0]["InvoiceNo"]);
             }
         }
 
@@ -49,15 +59,35 @@ namespace AlroVo.Tests
             using (var b = new Board("FinStockInVerification"))
             {
                 b.Click("tsmAssignByNumber");
-                Assert.Equal(new[] { 250m, 750m }, b.Detail(1).Select(r => (decimal)r["TempMoney"]));
-                b.Db.Table("OutlayBill").Rows[0]["CurrMoney"] = 500m;
+                Assert.Equal(new[] { 100m, 300m }, b.Detail(1).Select(r => (decimal)r["TempMoney"]));
                 b.Click("tsmAssignByMoney");
-                Assert.Equal(new[] { 200m, 300m }, b.Detail(1).Select(r => (decimal)r["TempMoney"]));
+                Assert.Equal(new[] { 160m, 240m }, b.Detail(1).Select(r => (decimal)r["TempMoney"]));
 
-                b.Db.Table("OutlayBill").Rows[0]["CurrMoney"] = 1000m;
                 b.Toolbar("查询");
-                b.EditCell("DetailSourceDown", 0, "TempMoney", "600");
-                Assert.Equal("可分配金额:400", b.Get<ToolStripLabel>("tstlLeaveMoney").Text);
+                b.EditCell("DetailSourceDown", 0, "TempMoney", "300");
+                Assert.Equal("可分配金额:100", b.Get<ToolStripLabel>("tstlLeaveMoney").Text);
+            }
+        }
+
+        [Fact]
+        public void AnExpenseBillSavedOnFinOutlayIsListedForAllocationWithTheSumOfItsLines()
+        {
+            Database db = Host.LoadDatabase();
+            string billNo;
+            using (var b = new Board("FinOutlay", db))
+            {
+                b.Toolbar("新增");
+                b.Pick("tbxShop", "S01");
+                b.CellButton("gdDetail", 0, "ProjectCode", "033", "035");
+                b.EditCell("gdDetail", 0, "SumMoney", "60");
+                b.EditCell("gdDetail", 1, "SumMoney", "40");
+                b.Toolbar("保存");
+                billNo = (string)b.Master["BillNo"];
+            }
+            using (var b = new Board("FinStockInVerification", db))
+            {
+                DataRowView bill = b.Detail(0).Single(r => (string)r["BillNo"] == billNo);
+                Assert.Equal(new object[] { "S01", 100m, 100m, 0m }, new[] { bill["ShopCode"], bill["SumMoney"], bill["CurrMoney"], bill["AssignMoney"] });
             }
         }
 
@@ -66,22 +96,28 @@ namespace AlroVo.Tests
         {
             Database db = Host.LoadDatabase();
             db.Table("StorStockIn").Rows.Add("RK002", 1, "S02", "P001", 100m, 800m, 0m);
+            DataRow other = db.Table("FinOutlay").NewRow();
+            other["BillNo"] = "261210009";
+            other["ShopCode"] = "S02";
+            db.Table("FinOutlay").Rows.Add(other);
+            db.Table("FinOutlayDetail").Rows.Add("261210009", 1, "033", "肥料", "F001", "直接材料", 500m);
             using (var b = new Board("FinStockInVerification", db))
             {
                 Assert.Equal(new[] { "S01", "S01" }, b.Detail(1).Select(r => r["ShopCode"]));
                 Board.MouseDown(b.Get<xzBindingSourceDetail>("DetailSourceDown").DisapleProperty.Grid, 1, 0);
                 Assert.Equal(1, b.Get<xzBindingSourceDetail>("DetailSourceDown").Position);
-                Assert.Equal(new[] { "S01" }, b.Detail(0).Select(r => r["ShopCode"]));
-                b.EditCell("DetailSourceDown", 1, "TempMoney", "700");
-                Assert.Equal("可分配金额:300", b.Get<ToolStripLabel>("tstlLeaveMoney").Text);
+                Assert.Equal(new[] { "S01", "S01" }, b.Detail(0).Select(r => r["ShopCode"]));
+                b.EditCell("DetailSourceDown", 1, "TempMoney", "300");
+                Assert.Equal("可分配金额:100", b.Get<ToolStripLabel>("tstlLeaveMoney").Text);
             }
         }
 
         [Fact]
-        public void SubmitNeedsNothingLeftAndOneShopThenStoresTheAllocationWhichTheUndoBoardTakesBack()
+        public void SubmitNeedsNothingLeftAndOneShopThenStoresTheAllocationOnceWhichTheUndoBoardTakesBack()
         {
             Database db = Host.LoadDatabase();
             db.Table("StorStockIn").Rows.Add("RK002", 1, "S02", "P001", 100m, 800m, 0m);
+            Func<string, DataRow> bill = no => db.Select("OutlayBill", "BillNo = '" + no + "'").Rows[0];
             using (var b = new Board("FinStockInVerification", db))
             {
                 b.Ui.MasterSource.FilterProperty.isRowFilter = false;
@@ -99,8 +135,16 @@ namespace AlroVo.Tests
                 int messages = b.Messages.Count;
                 b.Toolbar("勾稽");
                 Assert.Equal(messages, b.Messages.Count);
-                Assert.Equal(250m, b.Db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 1")[0]["CostMoney"]);
-                Assert.Equal(1000m, b.Db.Table("OutlayBill").Rows[0]["AssignMoney"]);
+                Assert.Equal(100m, b.Db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 1")[0]["CostMoney"]);
+                Assert.Equal(new object[] { 300m, 0m }, new[] { bill("261210002")["AssignMoney"], bill("261210002")["CurrMoney"] });
+
+                // The lists still show the amounts just allocated: a second submit is refused and stores nothing.
+                int records = db.Table("StockInAssign").Rows.Count;
+                b.Toolbar("勾稽");
+                Assert.Equal("费用单[261210001]可分配金额只剩0，不能分配100！", b.Messages.Last());
+                Assert.Equal(records, db.Table("StockInAssign").Rows.Count);
+                Assert.Equal(100m, b.Db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 1")[0]["CostMoney"]);
+                Assert.Empty(b.Detail(0));
             }
             using (var undo = new Board("FinStockInVerificationUn", db))
             {
@@ -110,7 +154,7 @@ namespace AlroVo.Tests
                 undo.Ui.MasterSource.DisapleProperty.Grid.Rows[0].Selected = true;
                 undo.Toolbar("反勾稽");
                 Assert.Equal(0m, db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 2")[0]["CostMoney"]);
-                Assert.Equal(1000m, db.Table("OutlayBill").Rows[0]["CurrMoney"]);
+                Assert.Equal(300m, bill("261210002")["CurrMoney"]);
                 Assert.Empty(db.Table("StockInAssign").Rows);
             }
         }

@@ -88,6 +88,36 @@ namespace AlroVo.Tests
         }
 
         [Fact]
+        public void APlanSavedInTheProgramGivesPlantingOrdersTheAcreageLeftOfIt()
+        {
+            XzzLibrary.Server.Database db = AlroVo.Start.Host.LoadDatabase();
+            string plan;
+            using (var b = new Board("ProducePlan", db))
+            {
+                NewBill(b, "10", "400");
+                b.Type("tbxFinishDate", System.DateTime.Today.AddMonths(3).ToString("yyyy-MM-dd"));
+                b.Toolbar("保存");
+                plan = (string)b.Master["BillNo"];
+            }
+            using (var b = new Board("ProducePlanNow", db))
+            {
+                foreach (string left in new[] { "10", "6" })
+                {
+                    NewBill(b, "1", "400");
+                    b.Pick("tbxSrcBillSort", "C002");
+                    b.WillPick(plan);
+                    b.Get<xzTextBox>("tbxSrcBillNo").PerformBottonClick();
+                    Assert.Equal(decimal.Parse(left), b.Master["AreaNumber"]);
+                    b.Type("tbxAreaNumber", "4");
+                    b.Pick("tbxFarmType", "T01");
+                    b.Type("tbxTheBatch", "S01.1" + left);
+                    b.Toolbar("保存");
+                    Assert.Equal(xzSourceModify.Locate, b.Ui.MasterSource.SourceModify);
+                }
+            }
+        }
+
+        [Fact]
         public void ProtectedCostItemsAreNeitherRepickedNorDeleted()
         {
             using (var b = new Board("ProducePlan"))
@@ -188,15 +218,20 @@ namespace AlroVo.Tests
                 b.Click("btnApprove");
                 Assert.Equal(2, b.Offered.Count);
 
+                b.Toolbar("打印预览");
                 b.Toolbar("复制");
                 Assert.NotEqual("261201001", b.Master["BillNo"]);
                 Assert.Equal("S01", b.Master["ShopCode"]);
                 Assert.Equal(System.DBNull.Value, b.Master["FlowChart"]);
-                Assert.Equal(System.DBNull.Value, b.Master["TheState"]);
+                Assert.Equal(0, b.Master["TheState"]);
                 Assert.Equal(2, b.Rows("DetailSourceCost").Count);
                 b.Toolbar("保存");
                 string copy = (string)b.Master["BillNo"];
                 Assert.Equal(2, b.Db.Table("ProducePlanCost").Select("BillNo = '" + copy + "'").Length);
+                // A copy starts with no prints: its first preview is no repeat.
+                b.Toolbar("打印预览");
+                Assert.Empty(b.Questions);
+                Assert.Equal(1, b.Ui.MasterSource.PrintProperty.PrintCountValue);
 
                 b.Click("btnHistory");
                 TabPage history = b.Get<TabControl>("tabContral").TabPages["History"];

@@ -111,6 +111,20 @@ namespace AlroVo.Tests
         }
 
         [Fact]
+        public void AnotherShopClearsTheProductsAndTheirAllocations()
+        {
+            using (var b = new Board("ProduceReapPlan"))
+            {
+                b.Ui.MasterSource.Locate("2612010001");
+                b.Toolbar("修改");
+                b.Pick("tbxShop", "S02");
+                Assert.Equal(1, b.Rows("DetailSource").Single()["RowNo"]);
+                Assert.Equal(System.DBNull.Value, b.Rows("DetailSource").Single()["ProductCode"]);
+                Assert.Empty(b.Rows("ListSource"));
+            }
+        }
+
+        [Fact]
         public void AConfirmedPlanMakesOneSalesOrderPerPartner()
         {
             using (var b = new Board("ProduceReapPlan"))

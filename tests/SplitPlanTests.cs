@@ -12,11 +12,10 @@ namespace AlroVo.Tests
     /// <summary>Splitting a confirmed planting order with fmSplitPlan (plan.md J13).</summary>
     public class SplitPlanTests
     {
+        /// <summary>The planting orders, started for boss, who has the split right.</summary>
         private static Board OrderBoard()
         {
-            Database db = Host.LoadDatabase();
-            db.Table("UserPopedom").Select("UserCode = 'admin' and ModuleName = 'ProducePlanNow'")[0]["PopedomKeys"] = "Insert,SplitPopedom";
-            var b = new Board("ProducePlanNow", db);
+            var b = new Board("ProducePlanNow", null, "boss");
             b.Ui.MasterSource.Locate("261203001");
             return b;
         }
@@ -60,6 +59,28 @@ namespace AlroVo.Tests
                 List<Form> opened = OpenedBoards(b);
                 Assert.Equal(parts.Select(r => r["BillNo"]), opened.Select(f => ((DataRowView)((xzUIBoardBase)f.Tag).MasterSource.Current)["BillNo"]));
                 opened.ForEach(f => f.Close());
+            }
+        }
+
+        [Fact]
+        public void ANewOrderOnceSavedAndConfirmedIsSplit()
+        {
+            using (Board b = OrderBoard())
+            {
+                b.Toolbar("新增");
+                b.Pick("tbxShop", "S01");
+                b.Pick("tbxProduct", "P001");
+                b.Pick("tbxFarmType", "T01");
+                b.Type("tbxAreaNumber", "100");
+                b.Type("tbxNumber", "400");
+                b.Type("tbxPlanSalePrice", "2");
+                b.Type("tbxTheBatch", "S01.7");
+                b.Toolbar("保存");
+                b.Toolbar("确认");
+                string order = (string)b.Master["BillNo"];
+                Split(b, false, "50:50");
+                Assert.Equal(new[] { 50m, 50m }, b.Db.Table("ProducePlan").Select("SrcBillNo = '" + order + "'").Select(r => (decimal)r["AreaNumber"]));
+                OpenedBoards(b).ForEach(f => f.Close());
             }
         }
 

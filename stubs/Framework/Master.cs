@@ -88,7 +88,7 @@ namespace XzzLibrary.Source
                 {
                     DataTable parent = Data.Tables[d.ParentSource.TableName], child = Data.Tables[d.TableName];
                     Data.Relations.Add(d.RelationName, new[] { parent.Columns[d.ParentSource.KeyColumn], parent.Columns[d.MasterKeyColumn] },
-                        new[] { child.Columns[d.KeyColumn], child.Columns[d.DetailKeyColumn] }, false);
+                        new[] { child.Columns[d.KeyColumn], child.Columns[d.DetailKeyColumn] }, true);
                 }
             if (TableName != null) DataSource = Data.Tables[TableName].DefaultView;
             xzModuleSetup.CreateColumns(this);
@@ -184,6 +184,9 @@ namespace XzzLibrary.Source
                     if (!notColumns.Contains(c.ColumnName)) row[c] = from[c];
             if (table.Columns.Contains(EditInfo.TheDate) && table.Columns[EditInfo.TheDate].DataType == typeof(DateTime))
                 row[EditInfo.TheDate] = (SystemParam?.ServerTime ?? DateTime.Now).Date;
+            // A new bill starts unconfirmed, unsigned and unprinted, as the server gives it.
+            foreach (string c in new[] { xzStateProperty.TheStateColumn, StateProperty.UseState, "FlowBit", "PrintCount" })
+                if (table.Columns.Contains(c) && row[c] == DBNull.Value) row[c] = 0;
             foreach (DictionaryEntry d in ModuleDefaults) row[(string)d.Key] = d.Value;
             row[KeyColumn] = Server.NextBillNo(TableName, KeyColumn, BillNoStyle, SystemParam?.ServerTime ?? DateTime.Now);
             inserting = true;
@@ -198,7 +201,7 @@ namespace XzzLibrary.Source
         {
             DataRowView source = Current as DataRowView;
             if (source == null) return false;
-            string[] notColumns = RaiseCopyto().Concat(new[] { KeyColumn }).ToArray();
+            string[] notColumns = RaiseCopyto().Concat(new[] { KeyColumn, "PrintCount" }).ToArray();
             if (!RaiseExercise(xzSourceExercise.Copy, xzEventOrder.Before)) return false;
             object oldKey = source[KeyColumn];
             NewRow(source.Row, notColumns);

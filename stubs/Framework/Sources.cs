@@ -93,11 +93,16 @@ namespace XzzLibrary.Source
         internal virtual void ApplyFilter() { Filter = FilterProperty.Combine(BaseFilter); }
 
         /// <summary>Tells the board that the current row is a new one (after the list was loaded).</summary>
-        internal void RaisePositionChanged() { OnPositionChanged(EventArgs.Empty); }
+        internal void RaisePositionChanged() { raisedPosition = int.MinValue; OnPositionChanged(EventArgs.Empty); }
 
-        /// <summary>A position change that comes while the grid still shows the old list is raised once the grid has caught up.</summary>
+        private int raisedPosition = -1;
+
+        /// <summary>Raised, as on .NET, when the position moves (Mono raises it on every reset of the list, in the middle of
+        /// it); a position change that comes while the grid still shows the old list is raised once the grid has caught up.</summary>
         protected override void OnPositionChanged(EventArgs e)
         {
+            if (Position == raisedPosition) return;
+            raisedPosition = Position;
             DataGridView grid = DisapleProperty.Grid;
             if (grid != null && grid.IsHandleCreated && grid.RowCount != Count)
                 grid.BeginInvoke(new Action(() => base.OnPositionChanged(e)));

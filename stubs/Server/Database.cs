@@ -52,7 +52,7 @@ namespace XzzLibrary.Server
         /// <summary>Queries the server computes from several tables, by name (each module's server registers its own).</summary>
         public static readonly Dictionary<string, Func<Database, DataTable>> Queries = new Dictionary<string, Func<Database, DataTable>>();
 
-        /// <summary>A copy of the table's rows that meet the filter; a server view (ServerView) reads its base table, a query computes its rows.</summary>
+        /// <summary>A copy of the table's rows that meet the filter; a server view (ServerView) reads its base table or query, a query computes its rows.</summary>
         public DataTable Select(string name, string filter)
         {
             Func<Database, DataTable> query;
@@ -64,11 +64,16 @@ namespace XzzLibrary.Server
                 return rows.DefaultView.ToTable(name);
             }
             DataRow view = Data.Tables.Contains(name) ? null : Table("ServerView").Select(string.Format("Name = '{0}'", name.Replace("'", "''"))).FirstOrDefault();
-            DataTable table = Table(view == null ? name : (string)view["BaseTable"]);
             string where = string.Join(" and ", new[] { view?["Filter"] as string, filter }.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")"));
-            DataTable copy = table.Clone();
+            DataTable copy;
+            if (view != null) copy = Select((string)view["BaseTable"], where);
+            else
+            {
+                DataTable table = Table(name);
+                copy = table.Clone();
+                foreach (DataRow row in table.Select(where == "" ? null : where)) copy.ImportRow(row);
+            }
             copy.TableName = name;
-            foreach (DataRow row in table.Select(where == "" ? null : where)) copy.ImportRow(row);
             copy.AcceptChanges();
             return copy;
         }

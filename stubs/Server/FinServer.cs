@@ -2,7 +2,7 @@
 // server's data. Expenses allocated to production orders (uiFinOutlayAssign, undone by
 // uiFinOutlayAssignUn) are recorded under an AssignNo in OutlayAssign (order side) and
 // OutlayAssignSource (expense side); expenses spread over stock-in rows (uiFinStockInVerification,
-// undone by uiFinStockInVerificationUn) in StockInAssign; invoices and bills are linked by their numbers.
+// undone by uiFinStockInVerificationUn) in StockInAssign, from which the expense bills' balances are computed; invoices and bills are linked by their numbers.
 using System;
 using System.Collections;
 using System.Data;
@@ -86,7 +86,7 @@ namespace XzzLibrary.Server
             db.Data.AcceptChanges();
         }
 
-        /// <summary>Reconciliation: links the invoice with the bill (true) or unlinks them (false).</summary>
+        /// <summary>Reconciliation: links the invoice with the bill (true), neither of them reconciled yet, or unlinks them (false).</summary>
         internal static void Reconcile(ServerSked server, Hashtable tables, bool state)
         {
             var invoice = tables["Invoice"] as DataTable;
@@ -95,6 +95,10 @@ namespace XzzLibrary.Server
                 throw new InvalidOperationException("勾稽需要发票和单据各一笔！");
             Database db = server.Database;
             object invoiceNo = invoice.Rows[0]["BillNo"], billNo = bill.Rows[0]["BillNo"];
+            if (state && Row(db, "Invoice", "BillNo", invoiceNo)["VerificationBill"] != DBNull.Value)
+                throw new InvalidOperationException(string.Format("发票[{0}]已经勾稽，不能再次勾稽！", invoiceNo));
+            if (state && Row(db, "PurchaseBill", "BillNo", billNo)["InvoiceNo"] != DBNull.Value)
+                throw new InvalidOperationException(string.Format("单据[{0}]已经勾稽，不能再次勾稽！", billNo));
             Row(db, "Invoice", "BillNo", invoiceNo)["VerificationBill"] = state ? billNo : DBNull.Value;
             Row(db, "PurchaseBill", "BillNo", billNo)["InvoiceNo"] = state ? invoiceNo : DBNull.Value;
             db.Data.AcceptChanges();
@@ -117,23 +121,45 @@ namespace XzzLibrary.Server
             return rows;
         }
 
-        /// <summary>True: each stock-in row's TempMoney is added to its cost and each expense bill's CurrMoney marked allocated;
-        /// the other entries (ShopCount, LoginInfo) are not tables. False: the allocations of the rows sent are taken back whole.</summary>
+        /// <summary>The expense bills: SumMoney the sum of a bill's lines, AssignMoney what stock-in allocations took from it, CurrMoney the rest.</summary>
+        internal static DataTable OutlayBillQuery(Database db)
+        {
+            var rows = new DataTable();
+            foreach (string c in "BillNo,ShopCode".Split(',')) rows.Columns.Add(c);
+            foreach (string c in "SumMoney,CurrMoney,AssignMoney".Split(',')) rows.Columns.Add(c, typeof(decimal));
+            foreach (DataRow bill in db.Table("FinOutlay").Rows)
+            {
+                string filter = string.Format("BillNo = '{0}'", ProducePlanServer.Quote(bill["BillNo"]));
+                decimal sum = db.Table("FinOutlayDetail").Select(filter).Sum(r => Money(r["SumMoney"]));
+                decimal assigned = db.Table("StockInAssign").Select(filter + " and Kind = 'OutlayBill'").Sum(r => Money(r["Money"]));
+                rows.Rows.Add(bill["BillNo"], bill["ShopCode"], sum, sum - assigned, assigned);
+            }
+            return rows;
+        }
+
+        /// <summary>True: each expense bill's CurrMoney, no more than is left on it, is recorded as allocated and each stock-in
+        /// row's TempMoney is added to its cost; the other entries (ShopCount, LoginInfo) are not tables. False: the
+        /// allocations of the rows sent are taken back whole.</summary>
         internal static void StockIn(ServerSked server, Hashtable tables, bool state)
         {
             Database db = server.Database;
             DataTable records = db.Table("StockInAssign");
             if (state)
             {
-                string assignNo = db.NextBillNo("StockInAssign", "AssignNo", "yyMMdd???", DateTime.Now);
-                foreach (DataRow row in ((DataTable)tables["OutlayBill"]).Rows.Cast<DataRow>().Where(r => Money(r["CurrMoney"]) != 0))
+                DataRow[] bills = ((DataTable)tables["OutlayBill"]).Rows.Cast<DataRow>().Where(r => Money(r["CurrMoney"]) != 0).ToArray();
+                DataTable left = OutlayBillQuery(db);
+                foreach (DataRow row in bills)
                 {
-                    Allocate(db, "OutlayBill", row["BillNo"], null, Money(row["CurrMoney"]));
-                    records.Rows.Add(assignNo, "OutlayBill", row["ShopCode"], row["BillNo"], null, row["CurrMoney"]);
+                    decimal rest = left.Select(string.Format("BillNo = '{0}'", ProducePlanServer.Quote(row["BillNo"]))).Sum(r => Money(r["CurrMoney"]));
+                    if (Money(row["CurrMoney"]) > rest)
+                        throw new InvalidOperationException(string.Format("费用单[{0}]可分配金额只剩{1}，不能分配{2}！", row["BillNo"], rest, Money(row["CurrMoney"])));
                 }
+                string assignNo = db.NextBillNo("StockInAssign", "AssignNo", "yyMMdd???", DateTime.Now);
+                foreach (DataRow row in bills)
+                    records.Rows.Add(assignNo, "OutlayBill", row["ShopCode"], row["BillNo"], null, row["CurrMoney"]);
                 foreach (DataRow row in ((DataTable)tables["StorStockIn"]).Rows.Cast<DataRow>().Where(r => Money(r["TempMoney"]) != 0))
                 {
-                    Allocate(db, "StorStockIn", row["BillNo"], row["RowNo"], Money(row["TempMoney"]));
+                    Allocate(db, row["BillNo"], row["RowNo"], Money(row["TempMoney"]));
                     records.Rows.Add(assignNo, "StorStockIn", row["ShopCode"], row["BillNo"], row["RowNo"], row["TempMoney"]);
                 }
             }
@@ -142,24 +168,18 @@ namespace XzzLibrary.Server
                 foreach (object assignNo in ((DataTable)tables["StockInAssign"]).Rows.Cast<DataRow>().Select(r => r["AssignNo"]).Distinct().ToList())
                     foreach (DataRow record in records.Select(string.Format("AssignNo = '{0}'", ProducePlanServer.Quote(assignNo))))
                     {
-                        Allocate(db, (string)record["Kind"], record["BillNo"], record["RowNo"], -Money(record["Money"]));
+                        if ((string)record["Kind"] == "StorStockIn") Allocate(db, record["BillNo"], record["RowNo"], -Money(record["Money"]));
                         records.Rows.Remove(record);
                     }
             }
             db.Data.AcceptChanges();
         }
 
-        /// <summary>An expense bill's amount moves from CurrMoney (left) to AssignMoney; a stock-in row's cost grows.</summary>
-        private static void Allocate(Database db, string table, object billNo, object rowNo, decimal money)
+        /// <summary>A stock-in row's cost grows (an expense bill's allocation is its record).</summary>
+        private static void Allocate(Database db, object billNo, object rowNo, decimal money)
         {
-            DataRow row = table == "OutlayBill" ? Row(db, table, "BillNo", billNo)
-                : db.Table(table).Select(string.Format("BillNo = '{0}' and RowNo = {1}", ProducePlanServer.Quote(billNo), Convert.ToInt32(rowNo))).Single();
-            if (table == "OutlayBill")
-            {
-                row["CurrMoney"] = Money(row["CurrMoney"]) - money;
-                row["AssignMoney"] = Money(row["AssignMoney"]) + money;
-            }
-            else row["CostMoney"] = Money(row["CostMoney"]) + money;
+            DataRow row = db.Table("StorStockIn").Select(string.Format("BillNo = '{0}' and RowNo = {1}", ProducePlanServer.Quote(billNo), Convert.ToInt32(rowNo))).Single();
+            row["CostMoney"] = Money(row["CostMoney"]) + money;
         }
 
         private static DataRow Row(Database db, string table, string key, object value)

@@ -104,6 +104,16 @@ namespace XzzLibrary.Server
             return result;
         }
 
+        /// <summary>Production plans, each with the acreage left (LastAreaNumber): its acreage less that of the planting orders drawn from it.</summary>
+        internal static DataTable PlanQuery(Database db)
+        {
+            DataTable plans = db.Select("ProducePlan", "PlanKind = 'Plan'");
+            foreach (DataRow plan in plans.Rows)
+                plan["LastAreaNumber"] = FinServer.Money(plan["AreaNumber"]) - db.Table("ProducePlan")
+                    .Select(string.Format("PlanKind in ('Dictate', 'Initial') and SrcBillNo = '{0}'", Quote(plan["BillNo"]))).Sum(r => FinServer.Money(r["AreaNumber"]));
+            return plans;
+        }
+
         private static object Scaled(object value, decimal share) { return value == DBNull.Value ? value : Math.Round((decimal)value * share, 2); }
 
         internal static string Quote(object value) { return Convert.ToString(value).Replace("'", "''"); }

@@ -32,6 +32,8 @@ namespace XzzLibrary.Server
             Database.Queries["OutlayLine"] = FinServer.OutlayQuery;
             Database.Queries["OrderCost"] = FinServer.BillQuery;
             Database.Queries["StockInRows"] = FinServer.StockInQuery;
+            Database.Queries["OutlayBill"] = FinServer.OutlayBillQuery;
+            Database.Queries["DatumProducePlan"] = ProducePlanServer.PlanQuery;
         }
 
         public ServerSked(Database database, string module)
