@@ -8,8 +8,6 @@ namespace AlroVo.Tests
     /// <summary>Initial planting orders (uiProduceDictateInitial, produce.md part A).</summary>
     public class DictateInitialTests
     {
-        private static readonly string[] SevenCostItems = { "031", "002", "003", "004", "006", "032", "033" };
-
         private static void NewOrder(Board b)
         {
             b.Toolbar("新增");
@@ -126,7 +124,14 @@ namespace AlroVo.Tests
                 b.CellButton("gdDetail", 0, "FlowsName", "W01");
                 b.Toolbar("保存");
                 Assert.Equal("[成本项目]不完整,请补充完整再添加", b.Messages.Last());
-                b.CellButton("gdDetailCost", 0, "CostItemName", SevenCostItems);
+                // The rule counts the grid's rows: the grid shows just its source's rows.
+                b.CellButton("gdDetailCost", 0, "CostItemName", "031", "002", "003", "033");
+                Assert.Equal(4, b.Get<xzGrid>("gdDetailCost").RowCount);
+                b.Messages.Clear();
+                b.Toolbar("保存");
+                Assert.Equal("[成本项目]不完整,请补充完整再添加", b.Messages.Last());
+                int open = b.Rows("DetailSourceCost").FindIndex(r => (string)r["CostItem"] == "033");
+                b.CellButton("gdDetailCost", open, "CostItemName", "033", "004", "006", "032");
                 int messages = b.Messages.Count;
                 b.Toolbar("保存");
                 Assert.Equal(messages, b.Messages.Count);

@@ -3,6 +3,7 @@
 // module's table and raises the events the boards handle; detail sources hold the current bill's rows.
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -109,6 +110,16 @@ namespace XzzLibrary.Source
             else base.OnPositionChanged(e);
         }
         protected virtual string BaseFilter { get { return null; } }
+
+        /// <summary>Mono's grid shows a row again when a row added to the list is changed: a grid that no longer shows just
+        /// its list's rows is given the list afresh.</summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            base.OnListChanged(e);
+            DataGridView grid = DisapleProperty.Grid;
+            if (grid != null && e.ListChangedType != ListChangedType.Reset && grid.RowCount - (grid.NewRowIndex >= 0 ? 1 : 0) != Count)
+                base.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
 
         internal virtual bool DoInsert()
         {
