@@ -155,10 +155,17 @@ namespace XzzLibrary.Source
         public void ShowEnrol(bool show)
         {
             if (EnrolPanel == null) return;
-            EnrolPanel.Dock = DockStyle.Fill;
             EnrolPanel.Visible = show;
-            if (show) EnrolPanel.BringToFront();
+            if (show) { PlaceEnrol(); EnrolPanel.BringToFront(); }
         }
+
+        /// <summary>The bill panel (the board's, beside this one) keeps its size and floats in front of the list, below the toolbar.</summary>
+        private void PlaceEnrol()
+        {
+            if (EnrolPanel != null && EnrolPanel.Top < Top + gdBrowse.Top) EnrolPanel.Top = Top + gdBrowse.Top;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); PlaceEnrol(); }
     }
 
     /// <summary>A list board: toolbar and one grid over the module's query, narrowed by the user's filter.</summary>

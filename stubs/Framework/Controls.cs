@@ -249,13 +249,11 @@ namespace XzzLibrary.Source
             CellButtonEvent?.Invoke(this, new xzCellButtonEventArgs(Columns[columnIndex], style));
         }
 
-        /// <summary>The status line the board hands the grid shows how many rows it lists.</summary>
-        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e) { base.OnRowsAdded(e); ShowCount(); }
-        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e) { base.OnRowsRemoved(e); ShowCount(); }
+        /// <summary>The status line the board hands the grid shows how many rows it lists (as its list changes, or it is entered).</summary>
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); ShowCount(); }
-        private void ShowCount()
+        internal void ShowCount()
         {
-            if (Aggregate.StatusInfo != null) Aggregate.StatusInfo.Text = string.Format("{0}: {1} 条记录", Name, RowCount);
+            if (Aggregate.StatusInfo != null) Aggregate.StatusInfo.Text = string.Format("{0}: {1} 条记录", Name, RowCount - (NewRowIndex >= 0 ? 1 : 0));
         }
 
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)

@@ -112,13 +112,15 @@ namespace XzzLibrary.Source
         protected virtual string BaseFilter { get { return null; } }
 
         /// <summary>Mono's grid shows a row again when a row added to the list is changed: a grid that no longer shows just
-        /// its list's rows is given the list afresh.</summary>
+        /// its list's rows is given the list afresh. The grid's status line then counts them.</summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
             base.OnListChanged(e);
             DataGridView grid = DisapleProperty.Grid;
-            if (grid != null && e.ListChangedType != ListChangedType.Reset && grid.RowCount - (grid.NewRowIndex >= 0 ? 1 : 0) != Count)
+            if (grid == null) return;
+            if (e.ListChangedType != ListChangedType.Reset && grid.RowCount - (grid.NewRowIndex >= 0 ? 1 : 0) != Count)
                 base.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+            (grid as xzGrid)?.ShowCount();
         }
 
         internal virtual bool DoInsert()
