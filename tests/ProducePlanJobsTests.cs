@@ -154,6 +154,28 @@ namespace AlroVo.Tests
         }
 
         [Fact]
+        public void DeletingTheLastBillOfTheListReloadsTheListAndTheBoardGoesOn()
+        {
+            XzzLibrary.Server.Database db = AlroVo.Start.Host.LoadDatabase();
+            DataTable plans = db.Table("ProducePlan");
+            DataRow second = plans.NewRow();
+            second.ItemArray = plans.Select("BillNo = '261201001'")[0].ItemArray;
+            second["BillNo"] = "261201002";
+            plans.Rows.Add(second);
+            using (var b = new Board("ProducePlan", db))
+            {
+                DataGridView list = b.Ui.MasterSource.DisapleProperty.Grid;
+                Board.MouseDown(list, 1, 1);
+                b.Toolbar("删除");
+                Assert.Empty(plans.Select("BillNo = '261201002'"));
+                Assert.Equal(1, list.RowCount);
+                Board.MouseDown(list, 0, 1);
+                b.Toolbar("刷新");
+                Assert.Equal("261201001", b.Master["BillNo"]);
+            }
+        }
+
+        [Fact]
         public void ARepeatPrintNeedsTheMultiPrintRightOrALoginThatHasIt()
         {
             using (var b = new Board("ProducePlan"))

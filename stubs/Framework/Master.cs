@@ -90,6 +90,9 @@ namespace XzzLibrary.Source
                     Data.Relations.Add(d.RelationName, new[] { parent.Columns[d.ParentSource.KeyColumn], parent.Columns[d.MasterKeyColumn] },
                         new[] { child.Columns[d.KeyColumn], child.Columns[d.DetailKeyColumn] }, true);
                 }
+            // The grid takes the old position into the new list, which may be shorter (the last bill was deleted): it starts
+            // at the first row, and the current bill is located again below.
+            if (Position > 0) Position = 0;
             if (TableName != null) DataSource = Data.Tables[TableName].DefaultView;
             xzModuleSetup.CreateColumns(this);
             foreach (xzBindingSourceDetail d in DetailArg) xzModuleSetup.CreateColumns(d);
