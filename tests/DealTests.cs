@@ -110,6 +110,10 @@ namespace AlroVo.Tests
                 b.Click("btnUpdateArea");
                 Assert.Equal(600m, order("261203001")["AreaNumber"]);
                 Assert.Equal(500m, order("261203002")["AreaNumber"]);
+
+                order("261203002")["ProductState"] = "完成";
+                ((xzUIBoardFilter)b.Ui).Query("ProductState = '完成'");
+                Assert.Equal(new object[] { "261203002" }, b.Ui.MasterSource.Cast<DataRowView>().Select(r => r["BillNo"]));
             }
         }
 
@@ -125,6 +129,7 @@ namespace AlroVo.Tests
                 cost["SumMoney"] = 100m;
                 cost["ImputMoeny"] = 25m;
                 ((xzUIBoardFilter)b.Ui).Query("031");
+                Assert.Equal(new object[] { "261203001" }, b.Ui.MasterSource.Cast<DataRowView>().Select(r => r["BillNo"]));
                 b.SelectRows("261203001");
                 b.Click("btnUpdateCost");
                 Assert.Equal("成本维护成功, 谢谢!", b.Messages.Last());

@@ -178,6 +178,7 @@ namespace XzzLibrary.Source
 
         public xzUIBoardFilter()
         {
+            cause.TextBox.MinimumSize = new System.Drawing.Size(300, 0);
             tools = Toolbar(Button("查询", () => Query(cause.Text)));
             tools.Items.Insert(0, cause);
             Controls.Add(gdList);

@@ -68,9 +68,11 @@ namespace XzzLibrary.Source
             object key = CurrentRow?[KeyColumn];
             Data = new DataSet();
             string filter = ModuleFilter;
-            // A module query with arguments ({0} ...) takes them from the user's filter; without them it lists nothing.
+            // A module query with arguments ({0} ...) takes them from the user's filter, and without them lists nothing;
+            // any other module query is narrowed by the user's conditions.
             if (filter != null && filter.Contains("{0}"))
                 filter = FilterArgs.Length == 0 ? "1 = 0" : string.Format(filter, FilterArgs.Select(a => (object)a.Trim().Replace("'", "''")).ToArray());
+            else filter = string.Join(" and ", new[] { filter }.Concat(FilterArgs).Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")"));
             if (TableName != null) Data.Tables.Add(Server.Database.Select(TableName, filter));
             foreach (xzBindingSourceDetail d in DetailArg)
             {

@@ -86,6 +86,16 @@ namespace XzzLibrary.Server
             return new Hashtable();
         }
 
+        /// <summary>The cost rows of the production orders (planting and initial orders), which cost maintenance lists.</summary>
+        internal static DataTable OrderCostRows(Database db)
+        {
+            DataTable rows = db.Table("ProducePlanCost").Clone();
+            foreach (DataRow order in db.Table("ProducePlan").Select("PlanKind in ('Dictate', 'Initial')"))
+                foreach (DataRow cost in db.Table("ProducePlanCost").Select(string.Format("BillNo = '{0}'", ProducePlanServer.Quote(order["BillNo"]))))
+                    rows.ImportRow(cost);
+            return rows;
+        }
+
         private static DataRow Order(Database db, string bill)
         {
             return db.Table("ProducePlan").Select(string.Format("BillNo = '{0}'", ProducePlanServer.Quote(bill))).Single();

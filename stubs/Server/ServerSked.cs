@@ -34,6 +34,7 @@ namespace XzzLibrary.Server
             Database.Queries["StockInRows"] = FinServer.StockInQuery;
             Database.Queries["OutlayBill"] = FinServer.OutlayBillQuery;
             Database.Queries["DatumProducePlan"] = ProducePlanServer.PlanQuery;
+            Database.Queries["OrderCostRows"] = ProduceDealServer.OrderCostRows;
         }
 
         public ServerSked(Database database, string module)
