@@ -223,9 +223,10 @@ namespace XzzLibrary.Source
             MasterSource.Navigator = tools;
         }
 
-        /// <summary>Opens the module of the undo board that VerificationModuleName names.</summary>
+        /// <summary>Opens the module of the undo board that VerificationModuleName names (none named: nothing opens).</summary>
         private void OpenUndo()
         {
+            if (MasterSource.VerificationModuleName == null) return;
             string module = SystemParam.Database.ModuleOfBoard(MasterSource.VerificationModuleName);
             if (module != null) SystemParam.OpenModule?.Invoke(module);
         }

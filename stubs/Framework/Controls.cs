@@ -214,6 +214,13 @@ namespace XzzLibrary.Source
         {
             return value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd") : Convert.ToString(value);
         }
+
+        /// <summary>A box of the Now style starts at the current date when it is first shown.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (CalendarStyles == xzCalendarStyles.Now) Time = DateTime.Now;
+        }
     }
 
     public class xzGrid : DataGridView
@@ -224,7 +231,13 @@ namespace XzzLibrary.Source
         public bool AutoCreateRowNo { get; set; }
         public bool AutoMenuStrip { get; set; }
         public int FirstHeaderHeight { get; set; }
-        public xzGridFoot GridFoot { get; set; }
+        private xzGridFoot gridFoot;
+        /// <summary>The foot under the grid, which shows the sums of its amount columns.</summary>
+        public xzGridFoot GridFoot
+        {
+            get { return gridFoot; }
+            set { gridFoot = value; if (value != null) value.Grid = this; }
+        }
         public bool MultiHeaders { get; set; }
         public bool ReadOnlyEx { get; set; }
         public bool isChangeExecReadOnly { get; set; }
@@ -279,9 +292,33 @@ namespace XzzLibrary.Source
         public ToolStripStatusLabel StatusInfo { get; set; }
     }
 
+    /// <summary>The foot under a grid: the sum of each amount (decimal) column of the grid's list, under the column.</summary>
     public class xzGridFoot : UserControl
     {
-        public StringFormat FootStringFormat { get; set; }
+        public StringFormat FootStringFormat { get; set; } = new StringFormat();
+        private xzGrid grid;
+        internal xzGrid Grid
+        {
+            get { return grid; }
+            set { grid = value; grid.Scroll += delegate { Invalidate(); }; grid.ColumnWidthChanged += delegate { Invalidate(); }; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var rows = (grid?.DataSource as BindingSource)?.List as DataView;
+            if (rows == null || !grid.IsHandleCreated) return;
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                if (!column.Visible || !rows.Table.Columns.Contains(column.DataPropertyName) || rows.Table.Columns[column.DataPropertyName].DataType != typeof(decimal)) continue;
+                Rectangle cell = grid.GetColumnDisplayRectangle(column.Index, true);
+                if (cell.Width == 0) continue;
+                decimal sum = 0;
+                foreach (DataRowView row in rows) sum += xzSqlAnalysis.getValue(row[column.DataPropertyName]);
+                Point left = PointToClient(grid.PointToScreen(cell.Location));
+                e.Graphics.DrawString(sum.ToString("0.##"), Font, Brushes.Black, new RectangleF(left.X, 0, cell.Width, ClientSize.Height), FootStringFormat);
+            }
+        }
     }
 
     public class xzBindingNavigator : BindingNavigator

@@ -112,7 +112,7 @@ namespace XzzLibrary.Source
         protected virtual string BaseFilter { get { return null; } }
 
         /// <summary>Mono's grid shows a row again when a row added to the list is changed: a grid that no longer shows just
-        /// its list's rows is given the list afresh. The grid's status line then counts them.</summary>
+        /// its list's rows is given the list afresh. The grid's status line then counts them, and its foot sums them.</summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
             base.OnListChanged(e);
@@ -121,6 +121,7 @@ namespace XzzLibrary.Source
             if (e.ListChangedType != ListChangedType.Reset && grid.RowCount - (grid.NewRowIndex >= 0 ? 1 : 0) != Count)
                 base.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             (grid as xzGrid)?.ShowCount();
+            (grid as xzGrid)?.GridFoot?.Invalidate();
         }
 
         internal virtual bool DoInsert()
