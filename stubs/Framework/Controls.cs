@@ -292,7 +292,7 @@ namespace XzzLibrary.Source
         public ToolStripStatusLabel StatusInfo { get; set; }
     }
 
-    /// <summary>The foot under a grid: the sum of each amount (decimal) column of the grid's list, under the column.</summary>
+    /// <summary>The foot under a grid: the sum of each amount column (decimal, not a price or a rate) of the grid's list, under the column.</summary>
     public class xzGridFoot : UserControl
     {
         public StringFormat FootStringFormat { get; set; } = new StringFormat();
@@ -310,7 +310,8 @@ namespace XzzLibrary.Source
             if (rows == null || !grid.IsHandleCreated) return;
             foreach (DataGridViewColumn column in grid.Columns)
             {
-                if (!column.Visible || !rows.Table.Columns.Contains(column.DataPropertyName) || rows.Table.Columns[column.DataPropertyName].DataType != typeof(decimal)) continue;
+                if (!column.Visible || !rows.Table.Columns.Contains(column.DataPropertyName) || rows.Table.Columns[column.DataPropertyName].DataType != typeof(decimal)
+                    || column.DataPropertyName.Contains("Price") || column.DataPropertyName.Contains("Rate")) continue;
                 Rectangle cell = grid.GetColumnDisplayRectangle(column.Index, true);
                 if (cell.Width == 0) continue;
                 decimal sum = 0;
