@@ -9,7 +9,7 @@ namespace AlroVo.Tests
     /// <summary>The production plan board's modes and its other jobs (plan.md J2-J15).</summary>
     public class ProducePlanJobsTests
     {
-        private static void NewBill(Board b, string area, string yield)
+        internal static void NewBill(Board b, string area, string yield)
         {
             b.Toolbar("新增");
             b.Pick("tbxShop", "S01");

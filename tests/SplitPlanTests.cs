@@ -67,13 +67,8 @@ namespace AlroVo.Tests
         {
             using (Board b = OrderBoard())
             {
-                b.Toolbar("新增");
-                b.Pick("tbxShop", "S01");
-                b.Pick("tbxProduct", "P001");
+                ProducePlanJobsTests.NewBill(b, "100", "400");
                 b.Pick("tbxFarmType", "T01");
-                b.Type("tbxAreaNumber", "100");
-                b.Type("tbxNumber", "400");
-                b.Type("tbxPlanSalePrice", "2");
                 b.Type("tbxTheBatch", "S01.7");
                 b.Toolbar("保存");
                 b.Toolbar("确认");
