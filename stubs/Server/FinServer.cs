@@ -95,12 +95,13 @@ namespace XzzLibrary.Server
                 throw new InvalidOperationException("勾稽需要发票和单据各一笔！");
             Database db = server.Database;
             object invoiceNo = invoice.Rows[0]["BillNo"], billNo = bill.Rows[0]["BillNo"];
-            if (state && Row(db, "Invoice", "BillNo", invoiceNo)["VerificationBill"] != DBNull.Value)
+            DataRow invoiceRow = Row(db, "Invoice", "BillNo", invoiceNo), billRow = Row(db, "PurchaseBill", "BillNo", billNo);
+            if (state && invoiceRow["VerificationBill"] != DBNull.Value)
                 throw new InvalidOperationException(string.Format("发票[{0}]已经勾稽，不能再次勾稽！", invoiceNo));
-            if (state && Row(db, "PurchaseBill", "BillNo", billNo)["InvoiceNo"] != DBNull.Value)
+            if (state && billRow["InvoiceNo"] != DBNull.Value)
                 throw new InvalidOperationException(string.Format("单据[{0}]已经勾稽，不能再次勾稽！", billNo));
-            Row(db, "Invoice", "BillNo", invoiceNo)["VerificationBill"] = state ? billNo : DBNull.Value;
-            Row(db, "PurchaseBill", "BillNo", billNo)["InvoiceNo"] = state ? invoiceNo : DBNull.Value;
+            invoiceRow["VerificationBill"] = state ? billNo : DBNull.Value;
+            billRow["InvoiceNo"] = state ? invoiceNo : DBNull.Value;
             db.Data.AcceptChanges();
         }
 
