@@ -47,11 +47,13 @@ namespace AlroVo
             if (htParam["BillNo"] != null)
             {
                 isStockFin = true;
-                // The navigator is refreshed only if the insert succeeded. setOrder still runs
-                // either way and writes into whatever row is current.
+                // The navigator is refreshed and the new bill filled only if the insert
+                // succeeded, so a refused insert leaves the current bill as it was.
                 if (MasterSource.ExerciseProperty.Insert())//如果新增成功
+                {
                     MasterSource.SystemParam.DataChangeNavigator();
-                setOrder(htParam);
+                    setOrder(htParam);
+                }
             }
         }
         #endregion

@@ -128,9 +128,10 @@ namespace AlroVo
                         }
                     }
                 }
-                // A zero sum of shares means no order row matched this shop and project. The grid
-                // is refreshed to discard any partial amounts written for earlier expense rows.
-                if (num3 == 0M)
+                // A zero sum of shares of a non-zero amount means no order row matched this shop
+                // and project. The grid is refreshed to discard any partial amounts written for
+                // earlier expense rows.
+                if (num3 == 0M && num != 0M)
                 {
                     MessageBoxEx.WarnMessage(string.Format("费用单出现指令单没有的项目[{0}]！", str3));
                     base.MasterSource.ExerciseProperty.RefurbishAll();

@@ -397,12 +397,12 @@ namespace AlroVo
 						}
 						catch(Exception err)
 						{
-							// After a failed submit every grid is reloaded so the screen shows
-							// server state, not the half-edited allocation.
 							XzzLibrary.Source.MessageBoxEx.Alarm(err.Message);
-							foreach(xzGrid grid in FGridArg)
-								this.SourceRefurbish(grid);
 						}
+						// After a submit, failed or not, every grid is reloaded so the screen
+						// shows server state, not the half-edited allocation.
+						foreach(xzGrid grid in FGridArg)
+							this.SourceRefurbish(grid);
 					}
 					// Always false, so the base class never runs its own verification after this
 					// handler.

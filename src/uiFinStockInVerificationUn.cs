@@ -108,9 +108,10 @@ namespace AlroVo
                 catch (Exception aError)
                 {
                     MessageBoxEx.Alarm(aError.Message);
-                    // After a failure the data is refreshed so the grid matches the server state.
-                    this.MasterSource.ExerciseProperty.Refurbish();
                 }
+                // Whether the call failed or not, the data is refreshed so the grid matches the
+                // server state.
+                this.MasterSource.ExerciseProperty.Refurbish();
             }
         }
     }

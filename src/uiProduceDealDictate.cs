@@ -160,6 +160,7 @@ namespace AlroVo
             {
                 fmBase.DialogResult = System.Windows.Forms.DialogResult.OK;
             };
+            using (fmBase)
             if (fmBase.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // Keys 1 to 8 are read by position on the server under request 101: bill, date,
@@ -224,6 +225,7 @@ namespace AlroVo
             // from whatever columns come back.
             tmpTable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(102), SystemParam.RemotingParam)[(int)(0)] as DataTable;
             fmLog fmBase = new fmLog();
+            using (fmBase)
             if (tmpTable.Rows.Count > 0)
             {
                 fmBase.gdDetail.Columns.Clear();

@@ -557,23 +557,16 @@ namespace AlroVo
 
 
                 // The split right is first checked on the node already held. Only when that fails
-                // are the rights reloaded from the server and checked on this module's node. The
-                // warning and early return happen only when that module node exists and also lacks
-                // the right.
+                // are the rights reloaded from the server and checked on this module's node. A
+                // missing module node gives no right either.
                 if (!xzPopedomDeal.HasKeyPopedom(MasterSource.PopedomNode, "SplitPopedom", false))
                 {
                     Hashtable Popedom = xzStreamStorage.BytesToHash((SystemParam.ServerSked as IServerSkedUser).LoadPopedom(SystemParam.LoginInfo.LoginUser, true, SystemParam.RemotingParam));
-                    if (Popedom != null)
+                    xzPopedomNode Node = Popedom == null ? null : Popedom[ModuleName] as xzPopedomNode;
+                    if (!xzPopedomDeal.HasKeyPopedom(Node, "SplitPopedom", false))
                     {
-                        if (Popedom.ContainsKey(ModuleName) && Popedom[ModuleName] is xzPopedomNode)
-                        {
-                            xzPopedomNode Node = Popedom[ModuleName] as xzPopedomNode;
-                            if (!xzPopedomDeal.HasKeyPopedom(Node, "SplitPopedom", false))
-                            {
-                                MessageBoxEx.WarnMessage("当前用户，无权进行拆分操作！");
-                                return;
-                            }
-                        }
+                        MessageBoxEx.WarnMessage("当前用户，无权进行拆分操作！");
+                        return;
                     }
                 }
 

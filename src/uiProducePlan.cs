@@ -433,16 +433,13 @@ namespace AlroVo
                         {
                             Hashtable PopedomHash = xzStreamStorage.BytesToHash((this.SystemParam.ServerSked as IServerSkedUser).LoadPopedom(LoginInfo.LoginUser,
                                 true, this.SystemParam.RemotingParam));
-                            // If the permission table has no node for this module, bExec stays
-                            // true and the print is allowed.
-                            if (PopedomHash != null && PopedomHash.ContainsKey(this.ModuleName) && PopedomHash[this.ModuleName] is xzPopedomNode)
+                            // A permission table with no node for this module gives no right, so
+                            // the print is refused as well.
+                            xzPopedomNode node = PopedomHash == null ? null : PopedomHash[this.ModuleName] as xzPopedomNode;
+                            if (xzPopedomDeal.HasKeyPopedom(node, "MultiPrint", false) == false)
                             {
-                                xzPopedomNode node = PopedomHash[this.ModuleName] as xzPopedomNode;
-                                if (xzPopedomDeal.HasKeyPopedom(node, "MultiPrint", false) == false)
-                                {
-                                    MessageBoxEx.WarnMessage("输入的用户，无权进行多次打印");
-                                    bExec = false;
-                                }
+                                MessageBoxEx.WarnMessage("输入的用户，无权进行多次打印");
+                                bExec = false;
                             }
                         }
                         else bExec = false;

@@ -354,9 +354,9 @@ namespace AlroVo
             if (e.SourceExercise == xzSourceExercise.Append && e.EventOrder == xzEventOrder.Before)
             {
                 xztn1 = this.MainBoard.GroupTree.SelectedNode as xzTreeNode;
-                // The selected node is cast without a null check, so adding assumes a tree node is
-                // selected.
-                if (xztn1.Level == 1)
+                // With no tree node selected, the item is added without a category, as the add
+                // after event allows.
+                if (xztn1 != null && xztn1.Level == 1)
                 {
                     #region # 检查修正
                     // Items under the F001 node are direct materials and cannot be added on this
@@ -454,8 +454,10 @@ namespace AlroVo
                 }
                 catch (Exception iErr)
                 {
-                    // The server's error text is shown, and e.isExec is left as it was.
+                    // The server's error text is shown, and the delete is stopped, since the
+                    // usage check did not run.
                     MessageBoxEx.WarnMessage(iErr.Message);
+                    e.isExec = false;
                 }
 
                 #endregion

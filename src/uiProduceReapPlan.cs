@@ -384,10 +384,9 @@ namespace AlroVo
                                 strShopCode,
                                 "",
                                 "");
-                            dlgProduct.DialogMode = xzOptionDialogMode.AutoPop;//弹出式选择
-
                             if(dlgProduct != null)
                             {
+                                dlgProduct.DialogMode = xzOptionDialogMode.AutoPop;//弹出式选择
                                 dlgProduct.DataSource = this.DetailSource;
                                 dlgProduct.Param = e;
 
@@ -707,7 +706,8 @@ namespace AlroVo
                         object oPartnerCode = dr["Copartner"];
                         object oPartnerSort = dr["CopartnerSort"];
 
-                        if(!htParam.Contains(oPartnerCode))
+                        // An allocation with no partner has no sales order to go to.
+                        if(oPartnerCode != DBNull.Value && !htParam.Contains(oPartnerCode))
                         {
                             htParam.Add(oPartnerCode, oPartnerSort);
                         }
@@ -788,7 +788,7 @@ namespace AlroVo
                     }
                     );
 
-                if(fmBase.ShowDialog() != DialogResult.OK) return;
+                using(fmBase) if(fmBase.ShowDialog() != DialogResult.OK) return;
 
                 #endregion
             }

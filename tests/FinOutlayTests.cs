@@ -134,8 +134,20 @@ namespace AlroVo.Tests
         {
             using (var b = new Board("FinOutlay"))
             {
-                b.Ui.OnTransfer(new Hashtable { { "BillNo", "2612010001" }, { "SrcBillSort", "C002" }, { "SrcBillSortName", "生产计划" },
-                    { "ShopCode", "S01" }, { "ShopName", "东区基地" }, { "CompanyCode", "C01" }, { "EmployeeCode", "E01" }, { "EmployeeName", "张三" } });
+                var source = new Hashtable { { "BillNo", "2612010001" }, { "SrcBillSort", "C002" }, { "SrcBillSortName", "生产计划" },
+                    { "ShopCode", "S01" }, { "ShopName", "东区基地" }, { "CompanyCode", "C01" }, { "EmployeeCode", "E01" }, { "EmployeeName", "张三" } };
+                // When the host refuses the insert, the bill at hand keeps its header and lines.
+                b.Ui.MasterSource.Locate("261210001");
+                int lines = b.Rows("DetailSource").Count;
+                xzSourceExerciseEventHandler refuse = (s, e) => { if (e.SourceExercise == xzSourceExercise.Insert) e.isExec = false; };
+                b.Ui.MasterSource.ChangeSourceExercise += refuse;
+                b.Ui.OnTransfer(source);
+                b.Ui.MasterSource.ChangeSourceExercise -= refuse;
+                Assert.Equal("261210001", b.Master["BillNo"]);
+                Assert.Equal(System.DBNull.Value, b.Master["SrcBillNo"]);
+                Assert.Equal(lines, b.Rows("DetailSource").Count);
+
+                b.Ui.OnTransfer(source);
                 Assert.Equal("2612010001", b.Master["SrcBillNo"]);
                 Assert.Equal("S01", b.Master["ShopCode"]);
                 Assert.Equal("张三", b.Master["OperaterName"]);

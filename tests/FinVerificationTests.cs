@@ -137,13 +137,7 @@ namespace AlroVo.Tests
                 Assert.Equal(messages, b.Messages.Count);
                 Assert.Equal(100m, b.Db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 1")[0]["CostMoney"]);
                 Assert.Equal(new object[] { 300m, 0m }, new[] { bill("261210002")["AssignMoney"], bill("261210002")["CurrMoney"] });
-
-                // The lists still show the amounts just allocated: a second submit is refused and stores nothing.
-                int records = db.Table("StockInAssign").Rows.Count;
-                b.Toolbar("勾稽");
-                Assert.Equal("费用单[261210001]可分配金额只剩0，不能分配100！", b.Messages.Last());
-                Assert.Equal(records, db.Table("StockInAssign").Rows.Count);
-                Assert.Equal(100m, b.Db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 1")[0]["CostMoney"]);
+                // The lists are reloaded: the bills allocated in full are gone.
                 Assert.Empty(b.Detail(0));
             }
             using (var undo = new Board("FinStockInVerificationUn", db))
@@ -156,6 +150,7 @@ namespace AlroVo.Tests
                 Assert.Equal(0m, db.Table("StorStockIn").Select("BillNo = 'RK001' and RowNo = 2")[0]["CostMoney"]);
                 Assert.Equal(300m, bill("261210002")["CurrMoney"]);
                 Assert.Empty(db.Table("StockInAssign").Rows);
+                Assert.Empty(undo.Ui.MasterSource);
             }
         }
 

@@ -37,6 +37,13 @@ namespace AlroVo.Tests
         {
             using (var b = new Board("ProducePlanOtherCost"))
             {
+                // With no category selected the item starts without one.
+                b.Get<xzBoardBill>("MainBoard").GroupTree.SelectedNode = null;
+                b.Toolbar("新增");
+                Assert.Equal(System.DBNull.Value, b.Master["CostSort"]);
+                b.Toolbar("取消");
+
+                SelectCategory(b, null);
                 b.Toolbar("新增");
                 Assert.Equal("请先选择具体[类别]节点再进行添加操作！", b.Messages.Last());
                 SelectCategory(b, "F001");

@@ -192,6 +192,12 @@ namespace AlroVo.Tests
                 Assert.Equal("输入的用户，无权进行多次打印", b.Messages.Last());
                 Assert.Equal(1, b.Ui.MasterSource.PrintProperty.PrintCountValue);
 
+                // A login with no rights on this module at all is refused too.
+                b.Db.Table("Users").Rows.Add("clerk", "文员");
+                b.Login = "clerk";
+                b.Toolbar("打印预览");
+                Assert.Equal(1, b.Ui.MasterSource.PrintProperty.PrintCountValue);
+
                 b.Login = "boss";
                 b.Toolbar("打印预览");
                 Assert.Equal(2, b.Ui.MasterSource.PrintProperty.PrintCountValue);

@@ -129,6 +129,9 @@ namespace AlroVo.Tests
         {
             using (var b = new Board("ProduceReapPlan"))
             {
+                // An allocation whose partner was cleared goes to no order.
+                b.Db.Table("ProduceReapPlanList").Rows.Add("2612010001", 1, null, null, null, 5m, 2m, 10m);
+                b.Ui.MasterSource.ExerciseProperty.RefurbishAll();
                 b.Ui.MasterSource.Locate("2612010001");
                 Board.WhenShown<fmStockMode>(f => { f.tbxRemark.EditText = "周一送货"; f.btnExec.PerformClick(); });
                 b.Click("btnToStockIn");

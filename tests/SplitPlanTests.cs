@@ -112,8 +112,16 @@ namespace AlroVo.Tests
         }
 
         [Fact]
-        public void AnOrderWithRegistrationsIsNotSplit()
+        public void AnOrderWithRegistrationsOrAUserWithNoRightsOnTheModuleIsNotSplit()
         {
+            Database db = Host.LoadDatabase();
+            db.Table("Users").Rows.Add("clerk", "文员");
+            using (var clerk = new Board("ProducePlanNow", db, "clerk"))
+            {
+                clerk.Ui.MasterSource.Locate("261203001");
+                clerk.Click("tbxSplitPlan");
+                Assert.Equal("当前用户，无权进行拆分操作！", clerk.Messages.Last());
+            }
             using (Board b = OrderBoard())
             {
                 b.Db.Table("PlantRegister").Rows.Add("261203001", System.DateTime.Today, 0m, 10m, 0m, 0m, 10m, "admin");
