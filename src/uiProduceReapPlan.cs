@@ -788,7 +788,8 @@ namespace AlroVo
                     }
                     );
 
-                using(fmBase) if(fmBase.ShowDialog() != DialogResult.OK) return;
+                using(fmBase)
+                if(fmBase.ShowDialog() != DialogResult.OK) return;
 
                 #endregion
             }
