@@ -41,7 +41,7 @@ namespace AlroVo
             base.MasterSource.ExerciseProperty.RefurbishAll();
             DataGridView grid = ((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DisapleProperty.Grid;
             // Zeroes every order amount first, because the share loop below adds onto CurrMoney.
-            foreach (DataGridViewRow row in (IEnumerable)grid.Rows)
+            foreach (DataGridViewRow row in grid.Rows)
             {
                 row.Cells["CurrMoney"].Value = 0M;
             }
@@ -52,19 +52,18 @@ namespace AlroVo
             }
             foreach (DataRow row in (((xzBindingSourceDetail)base.MasterSource.DetailArg[0]).DataSource as DataView).Table.Rows)
             {
-                string strValue = xzSqlAnalysis.getStrValue(row["ShopCode"]);
-                string str2 = xzSqlAnalysis.getStrValue(row["ProjectCode"]);
-                string str3 = xzSqlAnalysis.getStrValue(row["ProjectName"]);
-                decimal num = xzSqlAnalysis.getValue(row["CurrMoney"]);
-                decimal num2 = 0.0M;
-                foreach (var item in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
+                string shopCode = xzSqlAnalysis.getStrValue(row["ShopCode"]);
+                string projectCode = xzSqlAnalysis.getStrValue(row["ProjectCode"]);
+                string projectName = xzSqlAnalysis.getStrValue(row["ProjectName"]);
+                decimal money = xzSqlAnalysis.getValue(row["CurrMoney"]);
+                decimal areaTotal = 0.0M;
+                foreach (DataRow billRow in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
                 {
-                    DataRow row2 = (DataRow)item;
-                    if (strValue == xzSqlAnalysis.getStrValue(row2["ShopCode"]))
+                    if (shopCode == xzSqlAnalysis.getStrValue(billRow["ShopCode"]))
                     {
                         // Order rows match expense rows through CostItem against the expense
                         // ProjectCode, not through a ProjectCode column.
-                        if (str2 != xzSqlAnalysis.getStrValue(row2["CostItem"]))
+                        if (projectCode != xzSqlAnalysis.getStrValue(billRow["CostItem"]))
                         {
                             continue;
                         }
@@ -73,33 +72,32 @@ namespace AlroVo
                         switch (id)
                         {
                             case 1:
-                                num2 += xzSqlAnalysis.getValue(row2["AreaNumber"]);
+                                areaTotal += xzSqlAnalysis.getValue(billRow["AreaNumber"]);
                                 break;
 
                             case 2:
-                                num2 += xzSqlAnalysis.getValue(row2["AreaTotal"]);
+                                areaTotal += xzSqlAnalysis.getValue(billRow["AreaTotal"]);
                                 break;
 
                             case 3:
-                                num2 += xzSqlAnalysis.getValue(row2["AreaAvg"]);
+                                areaTotal += xzSqlAnalysis.getValue(billRow["AreaAvg"]);
                                 break;
                         }
                     }
                 }
                 // Stops before any division by zero. Amounts already written for earlier expense
                 // rows stay in place.
-                if (num2 == 0M)
+                if (areaTotal == 0M)
                 {
-                    MessageBoxEx.WarnMessage(string.Format("{0} 项目总亩数为0！", str3));
+                    MessageBoxEx.WarnMessage(string.Format("{0} 项目总亩数为0！", projectName));
                     return;
                 }
-                decimal num3 = 0.0M;
-                foreach (var item in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
+                decimal assigned = 0.0M;
+                foreach (DataRow billRow in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
                 {
-                    DataRow row2 = (DataRow)item;
-                    if (strValue == xzSqlAnalysis.getStrValue(row2["ShopCode"]))
+                    if (shopCode == xzSqlAnalysis.getStrValue(billRow["ShopCode"]))
                     {
-                        if (str2 != xzSqlAnalysis.getStrValue(row2["CostItem"]))
+                        if (projectCode != xzSqlAnalysis.getStrValue(billRow["CostItem"]))
                         {
                             continue;
                         }
@@ -107,23 +105,23 @@ namespace AlroVo
                         {
                             case 1:
                                 // Each share is area / total area * amount, rounded to 2 places.
-                                // The same rounded value is added to num3 and to the row, so num3
-                                // equals what was actually written.
-                                num3 += Math.Round(xzSqlAnalysis.getValue(row2["AreaNumber"]) / num2 * num, 2);
+                                // The same rounded value is added to assigned and to the row, so
+                                // assigned equals what was actually written.
+                                assigned += Math.Round(xzSqlAnalysis.getValue(billRow["AreaNumber"]) / areaTotal * money, 2);
                                 // Adds to the existing CurrMoney rather than replacing it, so
                                 // several expense rows for the same shop and project accumulate on
                                 // the same order rows.
-                                row2["CurrMoney"] = Math.Round(xzSqlAnalysis.getValue(row2["AreaNumber"]) / num2 * num, 2) + xzSqlAnalysis.getValue(row2["CurrMoney"]);
+                                billRow["CurrMoney"] = Math.Round(xzSqlAnalysis.getValue(billRow["AreaNumber"]) / areaTotal * money, 2) + xzSqlAnalysis.getValue(billRow["CurrMoney"]);
                                 break;
 
                             case 2:
-                                num3 += Math.Round(xzSqlAnalysis.getValue(row2["AreaTotal"]) / num2 * num, 2);
-                                row2["CurrMoney"] = Math.Round(xzSqlAnalysis.getValue(row2["AreaTotal"]) / num2 * num, 2) + xzSqlAnalysis.getValue(row2["CurrMoney"]);
+                                assigned += Math.Round(xzSqlAnalysis.getValue(billRow["AreaTotal"]) / areaTotal * money, 2);
+                                billRow["CurrMoney"] = Math.Round(xzSqlAnalysis.getValue(billRow["AreaTotal"]) / areaTotal * money, 2) + xzSqlAnalysis.getValue(billRow["CurrMoney"]);
                                 break;
 
                             case 3:
-                                num3 += Math.Round(xzSqlAnalysis.getValue(row2["AreaAvg"]) / num2 * num, 2);
-                                row2["CurrMoney"] = Math.Round(xzSqlAnalysis.getValue(row2["AreaAvg"]) / num2 * num, 2) + xzSqlAnalysis.getValue(row2["CurrMoney"]);
+                                assigned += Math.Round(xzSqlAnalysis.getValue(billRow["AreaAvg"]) / areaTotal * money, 2);
+                                billRow["CurrMoney"] = Math.Round(xzSqlAnalysis.getValue(billRow["AreaAvg"]) / areaTotal * money, 2) + xzSqlAnalysis.getValue(billRow["CurrMoney"]);
                                 break;
                         }
                     }
@@ -131,23 +129,23 @@ namespace AlroVo
                 // A zero sum of shares of a non-zero amount means no order row matched this shop
                 // and project. The grid is refreshed to discard any partial amounts written for
                 // earlier expense rows.
-                if (num3 == 0M && num != 0M)
+                if (assigned == 0M && money != 0M)
                 {
-                    MessageBoxEx.WarnMessage(string.Format("费用单出现指令单没有的项目[{0}]！", str3));
+                    MessageBoxEx.WarnMessage(string.Format("费用单出现指令单没有的项目[{0}]！", projectName));
                     base.MasterSource.ExerciseProperty.RefurbishAll();
                     return;
                 }
-                bool flag = false;
-                foreach (DataRow row2 in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
+                bool remainderGiven = false;
+                foreach (DataRow billRow in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
                 {
-                    if ((strValue == xzSqlAnalysis.getStrValue(row2["ShopCode"])) && ((str2 == xzSqlAnalysis.getStrValue(row2["CostItem"])) && !flag))
+                    if ((shopCode == xzSqlAnalysis.getStrValue(billRow["ShopCode"])) && ((projectCode == xzSqlAnalysis.getStrValue(billRow["CostItem"])) && !remainderGiven))
                     {
                         // Rounding remainder: the expense amount minus the sum of the rounded
                         // shares goes onto the first matching order row only. Example: 100.00 over
                         // three equal areas gives 33.33 each, sum 99.99, so the first row gets
                         // 33.34.
-                        row2["CurrMoney"] = xzSqlAnalysis.getValue(row2["CurrMoney"]) + num - num3;
-                        flag = true;
+                        billRow["CurrMoney"] = xzSqlAnalysis.getValue(billRow["CurrMoney"]) + money - assigned;
+                        remainderGiven = true;
                     }
                 }
             }
@@ -172,13 +170,13 @@ namespace AlroVo
         /// Copies the Outlay and Bill tables into TableHash under their table names and checks the
         /// expense amounts. Returns false and shows a warning if either table is empty, if the
         /// running allocated total ever exceeds the running unallocated total, or if the allocated
-        /// total is zero. isCheckMoney and the Bill total num3 are not read.
+        /// total is zero. isCheckMoney and the Bill total billMoney are not read.
         /// </summary>
         private bool isTableHash(Hashtable TableHash, bool isCheckMoney)
         {
-            decimal num = 0;
-            decimal num2 = 0;
-            decimal num3 = 0;
+            decimal assignMoney = 0;
+            decimal unassignedMoney = 0;
+            decimal billMoney = 0;
             foreach (xzBindingSourceDetail detail in base.MasterSource.DetailArg)
             {
                 DataTable table = (detail.DataSource as DataView).Table;
@@ -191,50 +189,48 @@ namespace AlroVo
                         {
                             continue;
                         }
-                        DataTable table3 = table.Clone();
+                        DataTable billTable = table.Clone();
                         if (table.Rows.Count == 0)
                         {
                             MessageBoxEx.WarnMessage("指令单无数据！");
                             return false;
                         }
-                        foreach (var item in table.Rows)
+                        foreach (DataRow row in table.Rows)
                         {
-                            DataRow row = (DataRow)item;
-                            table3.ImportRow(row);
-                            num3 += xzSqlAnalysis.getValue(row["CurrMoney"]);
+                            billTable.ImportRow(row);
+                            billMoney += xzSqlAnalysis.getValue(row["CurrMoney"]);
                         }
                         // Hashtable.Add throws if two detail tables share a name, so each name may
                         // appear only once.
-                        TableHash.Add(table.TableName, table3);
+                        TableHash.Add(table.TableName, billTable);
                         continue;
                     }
-                    DataTable dt = table.Clone();
+                    DataTable outlayTable = table.Clone();
                     if (table.Rows.Count == 0)
                     {
                         MessageBoxEx.WarnMessage("费用单无数据！");
                         return false;
                     }
-                    foreach (var item in table.Rows)
+                    foreach (DataRow row in table.Rows)
                     {
-                        DataRow row = (DataRow)item;
-                        dt.ImportRow(row);
-                        num += xzSqlAnalysis.getValue(row["CurrMoney"]);
-                        // Unallocated balance per row is SumMoney - OutlayMoney. Both num and num2
-                        // are running sums, so the check compares cumulative totals and not each
-                        // row on its own.
-                        num2 += xzSqlAnalysis.getValue(row["SumMoney"]) - xzSqlAnalysis.getValue(row["OutlayMoney"]);
-                        if (num > num2)
+                        outlayTable.ImportRow(row);
+                        assignMoney += xzSqlAnalysis.getValue(row["CurrMoney"]);
+                        // Unallocated balance per row is SumMoney - OutlayMoney. Both assignMoney and
+                        // unassignedMoney are running sums, so the check compares cumulative totals
+                        // and not each row on its own.
+                        unassignedMoney += xzSqlAnalysis.getValue(row["SumMoney"]) - xzSqlAnalysis.getValue(row["OutlayMoney"]);
+                        if (assignMoney > unassignedMoney)
                         {
-                            MessageBoxEx.WarnMessage(string.Format("分配时[费用单]的本次分配金额不能大于未分配金额[{0}>{1}]！", num, num2));
+                            MessageBoxEx.WarnMessage(string.Format("分配时[费用单]的本次分配金额不能大于未分配金额[{0}>{1}]！", assignMoney, unassignedMoney));
                             return false;
                         }
                     }
-                    if (num == 0M)
+                    if (assignMoney == 0M)
                     {
                         MessageBoxEx.WarnMessage("分配时[费用单]的本次分配不能为 0！");
                         return false;
                     }
-                    TableHash.Add(table.TableName, dt);
+                    TableHash.Add(table.TableName, outlayTable);
                 }
             }
             return true;
@@ -269,40 +265,40 @@ namespace AlroVo
             ((ISupportInitialize)this.MasterSource).BeginInit();
             this.Tools.SuspendLayout();
             base.SuspendLayout();
-            this.splitContainer1.Location = new Point(0, 0x19);
-            this.splitContainer1.Size = new Size(0x26c, 0x1bb);
-            this.splitContainer1.SplitterDistance = 0xd4;
+            this.splitContainer1.Location = new Point(0, 25);
+            this.splitContainer1.Size = new Size(620, 443);
+            this.splitContainer1.SplitterDistance = 212;
             this.MasterSource.VerificationEvent += new xzSourceVerificationEventHandler(this.MasterSource_VerificationEvent);
             this.MasterSource.CloseEvent += new xzSourceCloseEventHandler(this.MasterSource_CloseEvent);
             this.MasterSource.InitialPageEvent += new xzSourceInitialPageEventHandler(this.MasterSource_InitialPageEvent);
             this.Tools.Items.AddRange(new ToolStripItem[] { this.toolStripSplitButton1, this.btnAssignCalc });
             this.Tools.Location = new Point(0, 0);
             this.Tools.Name = "Tools";
-            this.Tools.Size = new Size(0x26c, 0x19);
-            this.Tools.TabIndex = 0x26;
+            this.Tools.Size = new Size(620, 25);
+            this.Tools.TabIndex = 38;
             this.Tools.Text = "toolStrip1";
             this.toolStripSplitButton1.DropDownItems.AddRange(new ToolStripItem[] { this.按计划亩数分摊ToolStripMenuItem, this.按累计亩数分摊ToolStripMenuItem, this.按加权亩数分摊ToolStripMenuItem });
             this.toolStripSplitButton1.Image = AlroVo.Properties.Resources.ListNoRubric;
             this.toolStripSplitButton1.ImageTransparentColor = Color.Magenta;
             this.toolStripSplitButton1.Name = "toolStripSplitButton1";
-            this.toolStripSplitButton1.Size = new Size(0x55, 0x16);
+            this.toolStripSplitButton1.Size = new Size(85, 22);
             this.toolStripSplitButton1.Text = "自动分配";
             this.按计划亩数分摊ToolStripMenuItem.Name = "按计划亩数分摊ToolStripMenuItem";
-            this.按计划亩数分摊ToolStripMenuItem.Size = new Size(0x9a, 0x16);
+            this.按计划亩数分摊ToolStripMenuItem.Size = new Size(154, 22);
             this.按计划亩数分摊ToolStripMenuItem.Text = "按计划亩数分摊";
             this.按计划亩数分摊ToolStripMenuItem.Click += new EventHandler(this.按计划亩数分摊ToolStripMenuItem_Click);
             this.按累计亩数分摊ToolStripMenuItem.Name = "按累计亩数分摊ToolStripMenuItem";
-            this.按累计亩数分摊ToolStripMenuItem.Size = new Size(0x9a, 0x16);
+            this.按累计亩数分摊ToolStripMenuItem.Size = new Size(154, 22);
             this.按累计亩数分摊ToolStripMenuItem.Text = "按累计亩数分摊";
             this.按累计亩数分摊ToolStripMenuItem.Click += new EventHandler(this.按累计亩数分摊ToolStripMenuItem_Click);
             this.按加权亩数分摊ToolStripMenuItem.Name = "按加权亩数分摊ToolStripMenuItem";
-            this.按加权亩数分摊ToolStripMenuItem.Size = new Size(0x9a, 0x16);
+            this.按加权亩数分摊ToolStripMenuItem.Size = new Size(154, 22);
             this.按加权亩数分摊ToolStripMenuItem.Text = "按加权亩数分摊";
             this.按加权亩数分摊ToolStripMenuItem.Click += new EventHandler(this.按加权亩数分摊ToolStripMenuItem_Click);
             this.btnAssignCalc.CheckOnClick = true;
             this.btnAssignCalc.ImageTransparentColor = Color.Magenta;
             this.btnAssignCalc.Name = "btnAssignCalc";
-            this.btnAssignCalc.Size = new Size(0x39, 0x16);
+            this.btnAssignCalc.Size = new Size(57, 22);
             this.btnAssignCalc.Text = "自动分配";
             this.btnAssignCalc.Visible = false;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -327,8 +323,7 @@ namespace AlroVo
         {
             if ((base.MasterSource.Navigator != null) && (base.MasterSource.Navigator.Parent != null))
             {
-                bool flag = base.MasterSource.Navigator.Parent.Contains(this.Tools);
-                if (flag)
+                if (base.MasterSource.Navigator.Parent.Contains(this.Tools))
                 {
                     base.MasterSource.Navigator.Parent.Controls.Remove(this.Tools);
                 }
@@ -343,12 +338,11 @@ namespace AlroVo
         {
             if ((base.MasterSource.Navigator != null) && (base.MasterSource.Navigator.Parent != null))
             {
-                xzEventOrder eventOrder = e.EventOrder;
-                if (eventOrder == xzEventOrder.ExecEnd)
+                if (e.EventOrder == xzEventOrder.ExecEnd)
                 {
                     this.Tools.Visible = false;
                 }
-                else if (eventOrder == xzEventOrder.ExecBegin)
+                else if (e.EventOrder == xzEventOrder.ExecBegin)
                 {
                     if (base.MasterSource.Navigator.Parent.Contains(this.Tools))
                     {
@@ -376,38 +370,38 @@ namespace AlroVo
                 foreach (DataRow row in (((xzBindingSourceDetail)base.MasterSource.DetailArg[0]).DataSource as DataView).Table.Rows)
                 {
                     string shopCode = xzSqlAnalysis.getStrValue(row["ShopCode"]);
-                    string strValue = xzSqlAnalysis.getStrValue(row["ProjectCode"]);
-                    string str2 = xzSqlAnalysis.getStrValue(row["ProjectName"]);
-                    decimal num = 0M;
+                    string projectCode = xzSqlAnalysis.getStrValue(row["ProjectCode"]);
+                    string projectName = xzSqlAnalysis.getStrValue(row["ProjectName"]);
+                    decimal outlayMoney = 0M;
                     // Sums CurrMoney over every expense row with the same shop and project, so
                     // duplicate expense rows are checked as one total against the matching order
                     // rows.
-                    foreach (DataRow row2 in (((xzBindingSourceDetail)base.MasterSource.DetailArg[0]).DataSource as DataView).Table.Rows)
+                    foreach (DataRow outlayRow in (((xzBindingSourceDetail)base.MasterSource.DetailArg[0]).DataSource as DataView).Table.Rows)
                     {
-                        if (shopCode == xzSqlAnalysis.getStrValue(row2["ShopCode"]))
+                        if (shopCode == xzSqlAnalysis.getStrValue(outlayRow["ShopCode"]))
                         {
-                            if (strValue == xzSqlAnalysis.getStrValue(row2["ProjectCode"]))
+                            if (projectCode == xzSqlAnalysis.getStrValue(outlayRow["ProjectCode"]))
                             {
-                                num += xzSqlAnalysis.getValue(row2["CurrMoney"]);
+                                outlayMoney += xzSqlAnalysis.getValue(outlayRow["CurrMoney"]);
                             }
                         }
                     }
-                    decimal num2 = 0M;
-                    foreach (DataRow row3 in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
+                    decimal billMoney = 0M;
+                    foreach (DataRow billRow in (((xzBindingSourceDetail)base.MasterSource.DetailArg[1]).DataSource as DataView).Table.Rows)
                     {
-                        if (shopCode == xzSqlAnalysis.getStrValue(row3["ShopCode"]))
+                        if (shopCode == xzSqlAnalysis.getStrValue(billRow["ShopCode"]))
                         {
-                            if (strValue == xzSqlAnalysis.getStrValue(row3["CostItem"]))
+                            if (projectCode == xzSqlAnalysis.getStrValue(billRow["CostItem"]))
                             {
-                                num2 += xzSqlAnalysis.getValue(row3["CurrMoney"]);
+                                billMoney += xzSqlAnalysis.getValue(billRow["CurrMoney"]);
                             }
                         }
                     }
                     // Allows a difference of ±0.00001 between expense and order totals before
                     // reporting a mismatch.
-                    if ((num - num2) > xzSqlAnalysis.getValue(1e-05) || (num - num2) < xzSqlAnalysis.getValue(-1e-05))
+                    if ((outlayMoney - billMoney) > xzSqlAnalysis.getValue(1e-05) || (outlayMoney - billMoney) < xzSqlAnalysis.getValue(-1e-05))
                     {
-                        MessageBoxEx.WarnMessage(string.Format("{0}项目分配金额不匹配！", str2));
+                        MessageBoxEx.WarnMessage(string.Format("{0}项目分配金额不匹配！", projectName));
                         return;
                     }
                 }
