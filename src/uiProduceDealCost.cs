@@ -93,13 +93,13 @@ namespace AlroVo
                 // Keys 0 to 3 are read by position under request 0: rows, module name, login info,
                 // cost item. Keep this order.
                 Hashtable tmpHashtable = new Hashtable();
-                tmpHashtable.Add((int)(0), catchTable);
-                tmpHashtable.Add((int)(1), MasterSource.ModuleNode.ModuleName);
-                tmpHashtable.Add((int)(2), MasterSource.SystemParam.LoginInfo);
+                tmpHashtable.Add(0, catchTable);
+                tmpHashtable.Add(1, MasterSource.ModuleNode.ModuleName);
+                tmpHashtable.Add(2, MasterSource.SystemParam.LoginInfo);
                 // The first filter argument is the cost item to spread; the filter must supply it
                 // or indexing throws.
-                tmpHashtable.Add((int)(3), FilterParam.CauseStrArg[0]);//成本科目
-                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(0), SystemParam.RemotingParam);
+                tmpHashtable.Add(3, FilterParam.CauseStrArg[0]);//成本科目
+                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 0, SystemParam.RemotingParam);
                 foreach (DataRow dr in al)
                 {
                     // Mirrors the server's posting locally: the pending amount is added to the

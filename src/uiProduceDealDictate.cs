@@ -129,9 +129,9 @@ namespace AlroVo
             Hashtable tmpHashtable = new Hashtable();
             // Request 100 receives the whole master table and the bill number, and returns a table
             // whose first row holds the farm area and the current acreage.
-            tmpHashtable.Add((int)(0), (MasterSource.DataSource as DataView).Table);
-            tmpHashtable.Add((int)(1), ((DataRowView)(MasterRow))["BillNo"]);
-            DataTable tmpTable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(100), SystemParam.RemotingParam)[(int)(0)] as DataTable;
+            tmpHashtable.Add(0, (MasterSource.DataSource as DataView).Table);
+            tmpHashtable.Add(1, MasterRow["BillNo"]);
+            DataTable tmpTable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 100, SystemParam.RemotingParam)[0] as DataTable;
             //data
             strBillNo = MasterRow["BillNo"].ToString();
             strProductCode = MasterRow["ProductCode"].ToString();
@@ -166,19 +166,19 @@ namespace AlroVo
                 // Keys 1 to 8 are read by position on the server under request 101: bill, date,
                 // starting, added, returned, damaged, current area, creator. Keep this order.
                 tmpHashtable = new Hashtable();
-                tmpHashtable.Add((int)(0), (MasterSource.DataSource as DataView).Table);
-                tmpHashtable.Add((int)(1), strBillNo);
-                tmpHashtable.Add((int)(2), fmBase.tbxTheDate.EditText);
-                tmpHashtable.Add((int)(3), fmBase.tbxAreaBegin.EditText);
-                tmpHashtable.Add((int)(4), fmBase.tbxAreaAdd.EditText);
-                tmpHashtable.Add((int)(5), fmBase.tbxAreaBack.EditText);
-                tmpHashtable.Add((int)(6), fmBase.tbxAreaBad.EditText);
-                tmpHashtable.Add((int)(7), fmBase.tbxAreaNow.EditText);
-                tmpHashtable.Add((int)(8), fmBase.tbxCreater.EditText);
-                tmpHashtable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(101), SystemParam.RemotingParam);
+                tmpHashtable.Add(0, (MasterSource.DataSource as DataView).Table);
+                tmpHashtable.Add(1, strBillNo);
+                tmpHashtable.Add(2, fmBase.tbxTheDate.EditText);
+                tmpHashtable.Add(3, fmBase.tbxAreaBegin.EditText);
+                tmpHashtable.Add(4, fmBase.tbxAreaAdd.EditText);
+                tmpHashtable.Add(5, fmBase.tbxAreaBack.EditText);
+                tmpHashtable.Add(6, fmBase.tbxAreaBad.EditText);
+                tmpHashtable.Add(7, fmBase.tbxAreaNow.EditText);
+                tmpHashtable.Add(8, fmBase.tbxCreater.EditText);
+                tmpHashtable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 101, SystemParam.RemotingParam);
                 // The server returns 1 on success; any other value is taken as a date no later
                 // than the last registration's date.
-                if (xzSqlAnalysis.getNumValue(tmpHashtable[(int)(0)]) == 1)
+                if (xzSqlAnalysis.getNumValue(tmpHashtable[0]) == 1)
                     MessageBoxEx.WarnMessage("保存成功！");
                 else
                     MessageBoxEx.WarnMessage("“变动日期”不可小于或等于该指令单最近种植登记“变动日期”！");
@@ -219,11 +219,11 @@ namespace AlroVo
             long lLogCount;
 
             tmpHashtable = new Hashtable();
-            tmpHashtable.Add((int)(0), (MasterSource.DataSource as DataView).Table);
-            tmpHashtable.Add((int)(1), MasterRow["BillNo"]);
+            tmpHashtable.Add(0, (MasterSource.DataSource as DataView).Table);
+            tmpHashtable.Add(1, MasterRow["BillNo"]);
             // Request 102 returns this bill's registration log, and the grid columns are built
             // from whatever columns come back.
-            tmpTable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(102), SystemParam.RemotingParam)[(int)(0)] as DataTable;
+            tmpTable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 102, SystemParam.RemotingParam)[0] as DataTable;
             fmLog fmBase = new fmLog();
             using (fmBase)
             if (tmpTable.Rows.Count > 0)
@@ -262,14 +262,14 @@ namespace AlroVo
                     }
                     tmpRow = fmBase.gdDetail.CurrentRow;
                     tmpHashtable = new Hashtable();
-                    tmpHashtable.Add((int)(0), (MasterSource.DataSource as DataView).Table);
+                    tmpHashtable.Add(0, (MasterSource.DataSource as DataView).Table);
                     // The first two cells of the chosen row are the key sent to the server, so the
                     // log's first two columns must stay in that order.
-                    tmpHashtable.Add((int)(1), tmpRow.Cells[0].Value);
-                    tmpHashtable.Add((int)(2), tmpRow.Cells[1].Value);
+                    tmpHashtable.Add(1, tmpRow.Cells[0].Value);
+                    tmpHashtable.Add(2, tmpRow.Cells[1].Value);
                     // Request 103 counts the registrations after the chosen one; only the latest
                     // may be undone, so any count above 0 refuses.
-                    lLogCount = xzSqlAnalysis.getNumValue((ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(103), SystemParam.RemotingParam)[(int)(0)]);
+                    lLogCount = xzSqlAnalysis.getNumValue((ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 103, SystemParam.RemotingParam)[0]);
                     if (lLogCount > 0)
                     {
                         MessageBoxEx.WarnMessage("请选择最近一次登记的记录！");
@@ -277,12 +277,12 @@ namespace AlroVo
                         return;
                     }
                     tmpHashtable = new Hashtable();
-                    tmpHashtable.Add((int)(0), (MasterSource.DataSource as DataView).Table);
-                    tmpHashtable.Add((int)(1), tmpRow.Cells[0].Value);
-                    tmpHashtable.Add((int)(2), tmpRow.Cells[1].Value);
+                    tmpHashtable.Add(0, (MasterSource.DataSource as DataView).Table);
+                    tmpHashtable.Add(1, tmpRow.Cells[0].Value);
+                    tmpHashtable.Add(2, tmpRow.Cells[1].Value);
                     // Request 104 reverses the chosen registration; its result is not checked and
                     // success is always reported.
-                    tmpHashtable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(104), SystemParam.RemotingParam);
+                    tmpHashtable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 104, SystemParam.RemotingParam);
                     MessageBoxEx.WarnMessage("执行成功！");
 
                     MasterSource.ExerciseProperty.RefurbishAll();
@@ -327,8 +327,8 @@ namespace AlroVo
             try
             {
                 tmpHashtable.Clear();
-                tmpHashtable.Add((int)(0), catchTable);
-                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(2), SystemParam.RemotingParam);
+                tmpHashtable.Add(0, catchTable);
+                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 2, SystemParam.RemotingParam);
                 foreach (DataRow dr in al)
                 {
                     dr["ProductState"] = "未完成";
@@ -379,10 +379,10 @@ namespace AlroVo
             foreach (DataRow dr in catchTable.Rows)
             {
                 tmpHashtable.Clear();
-                tmpHashtable.Add((int)(0), catchTable);
+                tmpHashtable.Add(0, catchTable);
                 tmpHashtable.Add("PlanBillNo", xzSqlAnalysis.getStrValue(dr["BillNo"]));
                 tmpHashtable.Add("LoginInfo", SystemParam.LoginInfo);
-                resultHashtable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(5), SystemParam.RemotingParam);
+                resultHashtable = (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 5, SystemParam.RemotingParam);
                 bFinish = Convert.ToBoolean(resultHashtable["isFinish"]);
                 if (bFinish)
                 {
@@ -393,9 +393,9 @@ namespace AlroVo
             try
             {
                 tmpHashtable.Clear();
-                tmpHashtable.Add((int)(0), catchTable);
+                tmpHashtable.Add(0, catchTable);
                 tmpHashtable.Add("LoginInfo", SystemParam.LoginInfo);
-                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(1), SystemParam.RemotingParam);
+                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 1, SystemParam.RemotingParam);
                 foreach (DataRow dr in al)
                 {
                     dr["ProductState"] = "完成";
@@ -438,8 +438,8 @@ namespace AlroVo
             try
             {
                 Hashtable tmpHashtable = new Hashtable();
-                tmpHashtable.Add((int)(0), catchTable);
-                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(3), SystemParam.RemotingParam);
+                tmpHashtable.Add(0, catchTable);
+                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 3, SystemParam.RemotingParam);
                 masterTable.AcceptChanges();
                 MessageBoxEx.WarnMessage("[更新日期]成功, 谢谢!");
             }
@@ -478,8 +478,8 @@ namespace AlroVo
             try
             {
                 Hashtable tmpHashtable = new Hashtable();
-                tmpHashtable.Add((int)(0), catchTable);
-                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, (int)(4), SystemParam.RemotingParam);
+                tmpHashtable.Add(0, catchTable);
+                (ServerSked as IServerSkedUserExecEx).getUserHashtable(tmpHashtable, 4, SystemParam.RemotingParam);
                 masterTable.AcceptChanges();
                 MessageBoxEx.WarnMessage("[更新亩数]成功, 谢谢!");
             }

@@ -232,8 +232,8 @@ namespace AlroVo
             // Nothing is recalculated while the form is only being viewed.
             if (MasterSource.SourceModify != xzSourceModify.sModSee)
             {
-                ( MasterSource).EndEdit();
-                System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource).Current as System.Data.DataRowView;
+                MasterSource.EndEdit();
+                System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
                 if (rowView != null)
                 {
                     decimal planAreaNumber = 0;
@@ -256,7 +256,7 @@ namespace AlroVo
                             // 500 = 2.4.
                             rowView["PlanCostPrice"] = (xzSqlAnalysis.getValue(rowView["PlanAreaCostPrice"]) / planAreaNumber);
                             rowView["PlanNumber"] = (planNumber * planAreaNumber );
-                    ((System.Windows.Forms.BindingSource)MasterSource).EndEdit();
+                    MasterSource.EndEdit();
                 }
             }
         }
@@ -279,7 +279,7 @@ namespace AlroVo
             // With no current bill there is nothing to check, so editing is refused.
             if (xzWarn.HintCurrerNull(MasterSource)) return false;
 
-            System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource).Current as System.Data.DataRowView;
+            System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
 
             System.Collections.Hashtable hsParam = new System.Collections.Hashtable();
             hsParam.Add(0, rowView["BillNo"].ToString());
@@ -302,7 +302,7 @@ namespace AlroVo
         #region 数据处理
         private void MasterSource_ChangeSourceExercise(object sender, xzSourceExerciseEventArgs e)
         {
-            System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource).Current as System.Data.DataRowView;
+            System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
             #region 编辑
             // 编辑
             if (e.SourceExercise == xzSourceExercise.sEditRow)
@@ -337,7 +337,7 @@ namespace AlroVo
                         DetailSource.ExerciseProperty.Insert();
                         DetailSourceCost.ExerciseProperty.Insert();
                     }
-                    (((System.Windows.Forms.BindingSource)MasterSource ).Current as System.Data.DataRowView)["FlowChart"] = ((dlgApproveFlow.LookSource.DataSource as System.Data.DataView)).Table.Rows[0]["FlowChart"];
+                    (MasterSource.Current as System.Data.DataRowView)["FlowChart"] = (dlgApproveFlow.LookSource.DataSource as System.Data.DataView).Table.Rows[0]["FlowChart"];
                 }
             }
             #endregion
@@ -419,9 +419,9 @@ namespace AlroVo
                 if (!isEmpty)
                 {   
                     DetailSourceCost.ExerciseProperty.Insert();
-                    ((System.Windows.Forms.BindingSource)DetailSourceCost).MoveLast();
+                    DetailSourceCost.MoveLast();
                 }
-                System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)DetailSourceCost).Current as System.Data.DataRowView;     
+                System.Data.DataRowView rowView = DetailSourceCost.Current as System.Data.DataRowView;     
                 rowView["CostItem"] = row["TheCode"];
                 rowView["CostItemName"] = row["TheName"];
                 DetailSourceCost.ExerciseProperty.Save();
@@ -442,9 +442,9 @@ namespace AlroVo
                 if (!isEmpty)
                 {   
                     DetailSource.ExerciseProperty.Insert();
-                    ((System.Windows.Forms.BindingSource)DetailSource).MoveLast();
+                    DetailSource.MoveLast();
                 }
-                System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)DetailSource).Current as System.Data.DataRowView;     
+                System.Data.DataRowView rowView = DetailSource.Current as System.Data.DataRowView;     
                 rowView["Flows"] = row["TheCode"];
                 rowView["FlowsName"] = row["TheName"];
                 DetailSource.ExerciseProperty.Save();
@@ -468,14 +468,14 @@ namespace AlroVo
 
             decimal detPlanSumMoney = 0 ;//计划明细
             //生产标准－生成流程
-            foreach (System.Data.DataRowView row in ((System.Windows.Forms.BindingSource)DetailSource))
+            foreach (System.Data.DataRowView row in DetailSource)
             {
                 detPlanSumMoney += xzSqlAnalysis.getValue(row["PlanAreaCostPrice"]);
                 row["PlanSumMoney"] = 0;
             }
             decimal companyPlanAreaCostPrice = 0;
             decimal companyPlanSumMoney=0;
-            foreach (System.Data.DataRowView row in ((System.Windows.Forms.BindingSource)DetailSourceCost))
+            foreach (System.Data.DataRowView row in DetailSourceCost)
             {
                 // Cost item 031 takes the sum of the per-acre process costs, so that process steps
                 // roll up into one cost line.
@@ -507,7 +507,7 @@ namespace AlroVo
             if (rowView !=null)
             {
                 decimal detPlanSumMoney = 0;
-                foreach (System.Data.DataRowView row in ((System.Windows.Forms.BindingSource)DetailSource))
+                foreach (System.Data.DataRowView row in DetailSource)
                 {
                     decimal PlanAreaCostPrice = xzSqlAnalysis.getValue(row["PlanAreaCostPrice"]);
                     // e.g. 3 acres x 200 per acre = 600 for the row.
@@ -516,7 +516,7 @@ namespace AlroVo
                 }
 
                 decimal companyPlanAreaCostPrice = 0; decimal companyPlanSumMoney=0;
-                foreach (System.Data.DataRowView row in ((System.Windows.Forms.BindingSource)DetailSourceCost))
+                foreach (System.Data.DataRowView row in DetailSourceCost)
                 {
                     if (row["CostItem"].ToString() == "031")
                     {
@@ -565,7 +565,7 @@ namespace AlroVo
         private void gdDetailCost_CellButtonEvent(object sender, xzCellButtonEventArgs e)
         {
             System.Data.DataRowView masRow = (MasterSource .Current as System.Data.DataRowView);  
-            System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)DetailSourceCost).Current as System.Data.DataRowView;     
+            System.Data.DataRowView rowView = DetailSourceCost.Current as System.Data.DataRowView;     
 
             string column = e.CurrentColumn.DataPropertyName.ToUpper();
             switch (column)
@@ -627,7 +627,7 @@ namespace AlroVo
         private void gdDetail_CellButtonEvent(object sender, xzCellButtonEventArgs e)
         {
             System.Data.DataRowView masRow = (MasterSource .Current as System.Data.DataRowView);  
-            System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)DetailSource).Current as System.Data.DataRowView;     
+            System.Data.DataRowView rowView = DetailSource.Current as System.Data.DataRowView;     
 
             string column = e.CurrentColumn.DataPropertyName.ToUpper();
             switch (column)
@@ -681,9 +681,9 @@ namespace AlroVo
             #region 代码
             if (MasterSource.SourceModify != xzSourceModify.sModSee )
             {
-                if (((System.Windows.Forms.BindingSource)MasterSource).Current != null)
+                if (MasterSource.Current != null)
                 {
-                    System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource).Current as System.Data.DataRowView;
+                    System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
 
                     // Source documents can only be loaded once a valid source bill type has been
                     // chosen.
@@ -736,8 +736,8 @@ namespace AlroVo
                             foreach (System.Data.DataRow row in dtDetail.Rows )
                             {
                                 DetailSource.ExerciseProperty.Insert();
-                                ((System.Windows.Forms.BindingSource)DetailSource).MoveLast();
-                                System.Data.DataRowView detailRow = ((System.Windows.Forms.BindingSource)DetailSource).Current as System.Data.DataRowView;
+                                DetailSource.MoveLast();
+                                System.Data.DataRowView detailRow = DetailSource.Current as System.Data.DataRowView;
 
                                 detailRow["Flows"] = row["Flows"];
                                 detailRow["FlowsName"] = row["FlowsName"];
@@ -752,8 +752,8 @@ namespace AlroVo
                             foreach (System.Data.DataRow row in dtDetailCost.Rows)
                             {
                                 DetailSourceCost.ExerciseProperty.Insert();
-                                ((System.Windows.Forms.BindingSource)DetailSourceCost).MoveLast();
-                                System.Data.DataRowView detailRow = ((System.Windows.Forms.BindingSource)DetailSourceCost).Current as System.Data.DataRowView;
+                                DetailSourceCost.MoveLast();
+                                System.Data.DataRowView detailRow = DetailSourceCost.Current as System.Data.DataRowView;
 
                                 detailRow["CostItem"] = row["CostItem"];
                                 detailRow["CostItemName"] =  row["CostItemName"];
@@ -783,9 +783,9 @@ namespace AlroVo
             // Acts only after the button's own handling (End) and only when editing.
             if ((MasterSource.SourceModify != xzSourceModify.sModSee) && e.EventOrder == xzEventOrder.End )
             {
-                if (((System.Windows.Forms.BindingSource)MasterSource).Current != null)
+                if (MasterSource.Current != null)
                 {
-                    System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource ).Current as System.Data.DataRowView;
+                    System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
                     string _FilterText = "";
                     System.Data.DataRowView dvRow = null;
                     
@@ -835,8 +835,8 @@ namespace AlroVo
                                         foreach (System.Data.DataRow row in dtDetail.Rows )
                                         {
                                             DetailSource.ExerciseProperty.Insert();
-                                            ((System.Windows.Forms.BindingSource)DetailSource).MoveLast();
-                                            System.Data.DataRowView detailRow = ((System.Windows.Forms.BindingSource)DetailSource).Current as System.Data.DataRowView;
+                                            DetailSource.MoveLast();
+                                            System.Data.DataRowView detailRow = DetailSource.Current as System.Data.DataRowView;
                                             detailRow["Flows"] = row["Flows"];
                                             detailRow["FlowsName"] = row["FlowsName"];
                                             detailRow["Times"] =  row["Times"];
@@ -850,8 +850,8 @@ namespace AlroVo
                                         foreach (System.Data.DataRow row in dtDetailCost.Rows)
                                         {
                                             DetailSourceCost.ExerciseProperty.Insert();
-                                            ((System.Windows.Forms.BindingSource)DetailSourceCost).MoveLast();
-                                            System.Data.DataRowView detailRow = ((System.Windows.Forms.BindingSource)DetailSourceCost).Current as System.Data.DataRowView;
+                                            DetailSourceCost.MoveLast();
+                                            System.Data.DataRowView detailRow = DetailSourceCost.Current as System.Data.DataRowView;
 
                                             detailRow["CostItem"] = row["CostItem"];
                                             detailRow["CostItemName"] =  row["CostItemName"];
@@ -907,8 +907,8 @@ namespace AlroVo
                                         foreach (System.Data.DataRow row in dtDetail.Rows )
                                         {
                                             DetailSource.ExerciseProperty.Insert();
-                                            ((System.Windows.Forms.BindingSource)DetailSource).MoveLast();
-                                            System.Data.DataRowView detailRow = ((System.Windows.Forms.BindingSource)DetailSource).Current as System.Data.DataRowView;
+                                            DetailSource.MoveLast();
+                                            System.Data.DataRowView detailRow = DetailSource.Current as System.Data.DataRowView;
 
                                             detailRow["Flows"] = row["Flows"];
                                             detailRow["FlowsName"] = row["FlowsName"];
@@ -923,8 +923,8 @@ namespace AlroVo
                                         foreach (System.Data.DataRow row in dtDetailCost.Rows)
                                         {
                                             DetailSourceCost.ExerciseProperty.Insert();
-                                            ((System.Windows.Forms.BindingSource)DetailSourceCost).MoveLast();
-                                            System.Data.DataRowView detailRow = ((System.Windows.Forms.BindingSource)DetailSourceCost).Current as System.Data.DataRowView;
+                                            DetailSourceCost.MoveLast();
+                                            System.Data.DataRowView detailRow = DetailSourceCost.Current as System.Data.DataRowView;
 
                                             detailRow["CostItem"] = row["CostItem"];
                                             detailRow["CostItemName"] =  row["CostItemName"];
@@ -963,7 +963,7 @@ namespace AlroVo
 
         private void tbxSrcBillSort_TextBoxListChanged(object sender, xzTextBoxListChangedEventEventArgs e)
         {
-             if (((System.Windows.Forms.BindingSource)MasterSource).Current != null)
+             if (MasterSource.Current != null)
              {
                 // Changing the source type clears the planned acreage, which came from the earlier
                 // source.
@@ -976,22 +976,22 @@ namespace AlroVo
         }
         private void tbxCopartner_BottonClick(object sender, xzBottonEventEventArgs e)
         {
-             if (((System.Windows.Forms.BindingSource)MasterSource).Current != null)
+             if (MasterSource.Current != null)
              {
-                System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource).Current as System.Data.DataRowView;
+                System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
                 // Starts the batch number as the base code and a dot, for the user to finish; the
                 // duplicate check at save applies to the full value.
                 rowView["TheBatch"] =  rowView["Copartner"] + ".";
-                ((System.Windows.Forms.BindingSource)MasterSource).EndEdit();
+                MasterSource.EndEdit();
             }
         }
         #endregion
 
         private void tbxFarmArea_BottonClick(object sender, xzBottonEventEventArgs e)
         {
-             if (((System.Windows.Forms.BindingSource)MasterSource).Current != null)
+             if (MasterSource.Current != null)
              {
-                System.Data.DataRowView rowView = ((System.Windows.Forms.BindingSource)MasterSource).Current as System.Data.DataRowView;
+                System.Data.DataRowView rowView = MasterSource.Current as System.Data.DataRowView;
 
 
                 // The area lookup is filtered by base, so a base has to be chosen first.
