@@ -157,42 +157,42 @@ namespace AlroVo
             DataRowView DataBuffer = this.MasterSource.Current as DataRowView;
             if (DataBuffer == null) return;
 
-            decimal AreaNumber = new decimal(0);
+            decimal AreaYield = 0M;
             // TryParse leaves zero on unparsable or empty text; zero is then replaced by 1 so the
             // division at the end never divides by zero.
-            decimal.TryParse(tbxNumber.EditText, out AreaNumber);
-            if (AreaNumber == new decimal(0)) AreaNumber = new decimal(1);
+            decimal.TryParse(tbxNumber.EditText, out AreaYield);
+            if (AreaYield == 0M) AreaYield = 1M;
 
-            decimal Bou = new decimal(0);
+            decimal AreaNumber = 0M;
             // Same rule for the acreage: an empty or zero acreage counts as 1, so a plan with
             // acreage 3 and yield 500 gives PlanNumber 1500, and an empty acreage with yield 500
             // gives 500.
-            decimal.TryParse(tbxAreaNumber.EditText,out Bou);
-            if(Bou ==new decimal(0))Bou =new decimal(1);
+            decimal.TryParse(tbxAreaNumber.EditText, out AreaNumber);
+            if (AreaNumber == 0M) AreaNumber = 1M;
 
-            tbxPlanNumber.EditText = string.Format("{0}", Bou * AreaNumber);
-            decimal FinishNumber = new decimal(0);
+            tbxPlanNumber.EditText = string.Format("{0}", AreaNumber * AreaYield);
+            decimal FinishNumber = 0M;
             decimal.TryParse(tbxFinishNumber.EditText, out FinishNumber);
             switch (FProduceBoard)
                 {
                     case xzProduceBoard.Plan:
                     case xzProduceBoard.Dictate:
-                        // Bou was already forced to at least 1 above, so this branch never runs
-                        // here and Plan and Dictate always go through CalcCost.
-                        if (Bou == new decimal(0)) CalcStandardCost(new decimal(0));
-                        else CalcCost(Bou);
+                        // AreaNumber was already forced to at least 1 above, so this branch never
+                        // runs here and Plan and Dictate always go through CalcCost.
+                        if (AreaNumber == 0M) CalcStandardCost(0M);
+                        else CalcCost(AreaNumber);
                         break;
 
                     case xzProduceBoard.Standard:
                         // A standard is a per-acre template: total cost is acreage times per-acre
                         // cost, e.g. 1 acre at 800 gives 800.
-                        tbxPlanSumMoney.EditText = string.Format("{0}", Bou * xzSqlAnalysis.getValue(DataBuffer["PlanAreaCostPrice"]));
+                        tbxPlanSumMoney.EditText = string.Format("{0}", AreaNumber * xzSqlAnalysis.getValue(DataBuffer["PlanAreaCostPrice"]));
                         break;
                 }
            // Per-unit cost is per-acre cost divided by per-acre yield, e.g. 800 / 400 gives 2;
-           // AreaNumber is never zero at this point.
-           DataBuffer["PlanCostPrice"] =  xzSqlAnalysis.getValue(DataBuffer["PlanAreaCostPrice"]) / AreaNumber;
-           DataBuffer["PlanNumber"] = Bou * AreaNumber;
+           // AreaYield is never zero at this point.
+           DataBuffer["PlanCostPrice"] =  xzSqlAnalysis.getValue(DataBuffer["PlanAreaCostPrice"]) / AreaYield;
+           DataBuffer["PlanNumber"] = AreaNumber * AreaYield;
 
             decimal PlanCostPrice = xzSqlAnalysis.getValue(DataBuffer["PlanCostPrice"]);
 
@@ -527,18 +527,17 @@ namespace AlroVo
             if (drvMast != null)
             {
                 // Per-acre yield used as the divisor; zero or unparsable falls back to 1.
-                decimal AreaNumbers = new decimal(1);
-                decimal.TryParse(tbxNumber.EditText, out AreaNumbers);
-                if (AreaNumbers == new decimal(0)) AreaNumbers = new decimal(1);
+                decimal AreaYield = 1M;
+                decimal.TryParse(tbxNumber.EditText, out AreaYield);
+                if (AreaYield == 0M) AreaYield = 1M;
 
-                decimal SumA = new decimal(0);
+                decimal SumFlows = 0M;
 
-                foreach (DataRowView drvDetial in DetailSource)
+                foreach (DataRowView drvBuffer in DetailSource)
                 {
-                    DataRowView drvBuffer = (DataRowView)drvDetial;
                     decimal decOriginalPlanAreaCost = xzSqlAnalysis.getValue(drvBuffer["PlanAreaCostPrice"]);
-                    // SumA totals the per-acre cost of all work steps.
-                    SumA = SumA + decOriginalPlanAreaCost;
+                    // SumFlows totals the per-acre cost of all work steps.
+                    SumFlows = SumFlows + decOriginalPlanAreaCost;
 
                     switch (FProduceBoard)
                     {
@@ -552,18 +551,17 @@ namespace AlroVo
                     }
                 }
 
-                decimal decOO = new decimal(0);
-                foreach (DataRowView drvCost in DetailSourceCost)
+                decimal SumCost = 0M;
+                foreach (DataRowView drvBuffer in DetailSourceCost)
                 {
-                    DataRowView drvBuffer = (DataRowView)drvCost;
                     if (drvBuffer["CostItem"].ToString() == "031")
                     {
                         // Cost item 031 holds the work-step total, so its per-acre cost is set to
-                        // SumA before the grand total is built.
-                        drvBuffer["PlanAreaCostPrice"] = SumA;
+                        // SumFlows before the grand total is built.
+                        drvBuffer["PlanAreaCostPrice"] = SumFlows;
                     }
                     decimal decOriginalPlanAreaCost = xzSqlAnalysis.getValue(drvBuffer["PlanAreaCostPrice"]);
-                    decOO = decOO + decOriginalPlanAreaCost;
+                    SumCost = SumCost + decOriginalPlanAreaCost;
                     switch (FProduceBoard)
                     {
                         case xzProduceBoard.Plan:
@@ -575,12 +573,12 @@ namespace AlroVo
                     }
                 }
 
-                drvMast["PlanAreaCostPrice"] = decOO;
+                drvMast["PlanAreaCostPrice"] = SumCost;
                 // The total is AreaNumber times per-acre cost; callers pass 0 or 1, so a plan gets
                 // 0 and a standard gets the per-acre figure.
-                drvMast["PlanSumMoney"] = AreaNumber * decOO;
+                drvMast["PlanSumMoney"] = AreaNumber * SumCost;
                 // Per-unit cost, e.g. per-acre 900 and yield 450 give 2.
-                drvMast["PlanCostPrice"] = decOO / AreaNumbers;
+                drvMast["PlanCostPrice"] = SumCost / AreaYield;
 
                 this.MasterSource.EndEdit();
             }
@@ -596,11 +594,10 @@ namespace AlroVo
 
             if (drvMast != null)
             {
-                decimal SumFlows = new decimal(0);
+                decimal SumFlows = 0M;
 
-                foreach (DataRowView drvDetial in DetailSource)
+                foreach (DataRowView drvBuffer in DetailSource)
                 {
-                    DataRowView drvBuffer = (DataRowView)drvDetial;
                     decimal decOriginalPlanAreaCost = xzSqlAnalysis.getValue(drvBuffer["PlanAreaCostPrice"]);
 
                     // Each work step's total is acreage times its per-acre cost, e.g. 3 acres at
@@ -608,11 +605,10 @@ namespace AlroVo
                     drvBuffer["PlanSumMoney"] = AreaNumber * decOriginalPlanAreaCost;
                     SumFlows = SumFlows + xzSqlAnalysis.getValue(drvBuffer["PlanSumMoney"]);
                 }
-                decimal decOO = new decimal(0);
-                decimal SumMoney = new decimal(0);
-                foreach (DataRowView drvCost in DetailSourceCost)
+                decimal SumCost = 0M;
+                decimal SumMoney = 0M;
+                foreach (DataRowView drvBuffer in DetailSourceCost)
                 {
-                    DataRowView drvBuffer = (DataRowView)drvCost;
                     // Cost item 031 takes the work-step total as its amount and derives its
                     // per-acre price from it, e.g. 900 over 3 acres gives 300.
                     if (drvBuffer["CostItem"].ToString() == "031")
@@ -624,16 +620,16 @@ namespace AlroVo
 
                     // Grand total across all cost rows; SumMoney is collected only for planting
                     // orders and is 0 for plans.
-                    decOO = decOO + xzSqlAnalysis.getValue(drvBuffer["PlanSumMoney"]);
+                    SumCost = SumCost + xzSqlAnalysis.getValue(drvBuffer["PlanSumMoney"]);
                     if (FProduceBoard == xzProduceBoard.Dictate)
                     {
                         SumMoney = SumMoney + xzSqlAnalysis.getValue(drvBuffer["SumMoney"]);
                     }
                 }
-                drvMast["PlanSumMoney"] = decOO;
+                drvMast["PlanSumMoney"] = SumCost;
                 // Callers pass a non-zero acreage, so this division has a divisor of at least 1
                 // from CalcBillData.
-                drvMast["PlanAreaCostPrice"] = decOO / AreaNumber;
+                drvMast["PlanAreaCostPrice"] = SumCost / AreaNumber;
                 drvMast["SumMoney"] = SumMoney;
                 this.MasterSource.EndEdit();
             }
