@@ -399,7 +399,7 @@ namespace AlroVo
                     }
                     // Allows a difference of ±0.00001 between expense and order totals before
                     // reporting a mismatch.
-                    if ((outlayMoney - billMoney) > xzSqlAnalysis.getValue(1e-05) || (outlayMoney - billMoney) < xzSqlAnalysis.getValue(-1e-05))
+                    if ((outlayMoney - billMoney) > 0.00001M || (outlayMoney - billMoney) < -0.00001M)
                     {
                         MessageBoxEx.WarnMessage(string.Format("{0}项目分配金额不匹配！", projectName));
                         return;

@@ -580,8 +580,8 @@ namespace AlroVo
                     MessageBoxEx.WarnMessage("单据未确认，不能执行拆分操作！");
                     return;
                 }
-                bool Value5 = MasterSource.StateProperty.UseStateValue5;
-                if (Value5)
+                bool isAccepted = MasterSource.StateProperty.UseStateValue5;
+                if (isAccepted)
                 {
                     MessageBoxEx.WarnMessage("当前单据已验收，不能执行当前操作！");
                     return;
@@ -624,9 +624,9 @@ namespace AlroVo
                 SplitRemark = "";
                 SplitDate = "";
                 UseState = (int)(MasterRow.Row[MasterSource.StateProperty.UseState]);
-                // Value5 is always false at this point, so bit 4 of UseState is always set to
-                // true.
-                UseState = BitTermMath.SetBitState(UseState, 4, !Value5);
+                // isAccepted is always false at this point, so bit 4 of UseState is always set
+                // to true.
+                UseState = BitTermMath.SetBitState(UseState, 4, !isAccepted);
                 frmBase = new fmSplitPlan();
 
                 frmBase.tbxBillNo.EditText = xzSqlAnalysis.getStrValue(MasterRow["BillNo"]);
