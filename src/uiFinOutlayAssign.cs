@@ -170,20 +170,19 @@ namespace AlroVo
         /// Copies the Outlay and Bill tables into TableHash under their table names and checks the
         /// expense amounts. Returns false and shows a warning if either table is empty, if the
         /// running allocated total ever exceeds the running unallocated total, or if the allocated
-        /// total is zero. isCheckMoney and the Bill total billMoney are not read.
+        /// total is zero. isCheckMoney is not read.
         /// </summary>
         private bool isTableHash(Hashtable TableHash, bool isCheckMoney)
         {
             decimal assignMoney = 0;
             decimal unassignedMoney = 0;
-            decimal billMoney = 0;
             foreach (xzBindingSourceDetail detail in base.MasterSource.DetailArg)
             {
                 DataTable table = (detail.DataSource as DataView).Table;
                 string tableName = table.TableName;
                 if (tableName != null)
                 {
-                    if (!(tableName == _Outlay))
+                    if (tableName != _Outlay)
                     {
                         if (tableName != _Bill)
                         {
@@ -198,7 +197,6 @@ namespace AlroVo
                         foreach (DataRow row in table.Rows)
                         {
                             billTable.ImportRow(row);
-                            billMoney += xzSqlAnalysis.getValue(row["CurrMoney"]);
                         }
                         // Hashtable.Add throws if two detail tables share a name, so each name may
                         // appear only once.
