@@ -99,7 +99,6 @@ namespace AlroVo
             else
             {
                 Regex re = new Regex(@".{0,}:.{0,}$");
-                bool IsMatch = re.IsMatch(Scale);
                 //若匹配，则通过
                 if (re.IsMatch(Scale))
                 {
@@ -107,11 +106,11 @@ namespace AlroVo
                     // so a trailing colon such as "1000:3000:" leaves an empty last piece.
                     string[] Str = Scale.Split(':');
                     //拆分比例和
-                    foreach (string num in Str)
+                    foreach (string part in Str)
                     {
                         // A part that reads as zero stops the whole check, so no part of size zero
                         // is ever stored in htPram.
-                        scale = xzSqlAnalysis.getValue(num);
+                        scale = xzSqlAnalysis.getValue(part);
                         if (scale != 0)
                             sumPercent += scale;
                         else

@@ -1,28 +1,10 @@
 using System;
-
-
-
 using System.Collections;
-
-
 using System.Data;
-
-
-
-using System.Drawing.Drawing2D;
-
-using System.Drawing.Printing;
-
-using System.Drawing.Imaging;
-
 using System.Windows.Forms;
 
-
 using XzzLibrary.Source;
-
 using hy001Common;
-
-
 
 namespace AlroVo
 {
